@@ -816,7 +816,7 @@ namespace ZalnoFen.AstutePictureManager.Alpha
 							async[i] = ImageProcessing.ColorTone.NPReverse.BeginInvoke(info, bmpInfo, null, null);
 							break;
 						case Utility.ImageColorToneOperate.PseudoColor:
-							byte[] pseudoLUT = ImageProcessing.ColorTone.CreatePseudoColorLookupTable();
+							byte[][] pseudoLUT = ImageProcessing.ColorTone.CreatePseudoColorLookupTable();
 							async[i] = ImageProcessing.ColorTone.PseudoColor.BeginInvoke(pseudoLUT, info, bmpInfo, null, null);
 							break;
 					}
@@ -1482,9 +1482,9 @@ namespace ZalnoFen.AstutePictureManager.Alpha
 				/* 作業ディレクトリおよび親ディレクトリ存在有無を確認 */
 				if (CheckParentFolderExist(this.WorkingDirectoryPath))
 				{
-					// The trailing backslash is trimmed first. Otherwise GetParent would return
+					// The trailing separator is trimmed first. Otherwise GetParent would return
 					// the folder itself rather than its parent.
-					var di = Directory.GetParent(this.WorkingDirectoryPath.TrimEnd('\\'));
+					var di = Directory.GetParent(this.WorkingDirectoryPath.TrimEnd(Path.DirectorySeparatorChar));
 
 					// 親ディレクトリ内のファイルリスト/サブフォルダリストを更新する
 					if (!LoadFolderContents(Utility.ModifyPath(di.FullName), true))
@@ -1808,7 +1808,7 @@ namespace ZalnoFen.AstutePictureManager.Alpha
 				var sfd = new SaveFileDialog
 				{
 					Title = @"ファイルの新規保存",
-					InitialDirectory = Utility.ModifyPath(DefaultHomeDirectory).TrimEnd('\\'),
+					InitialDirectory = Utility.ModifyPath(DefaultHomeDirectory).TrimEnd(Path.DirectorySeparatorChar),
 					FileName = this.ImageProperty.FileName,
 					Filter = @"イメージファイル(*." + extension + ")|*." + extension,
 					FilterIndex = 0,
@@ -2093,6 +2093,11 @@ namespace ZalnoFen.AstutePictureManager.Alpha
 				}
 
 				/* 参照画像を回転させて主画像コントロールに設定する */
+				// libgdiplus frees a bitmap that has already been drawn twice in RotateFlip, so a
+				// clone takes its place before it is turned.
+				var rotated = (Bitmap)ImagePixelData.Clone();
+				ImagePixelData.Dispose();
+				ImagePixelData = rotated;
 				ImagePixelData.RotateFlip(rotateFlipType);
 
 				/* 参照画像の状態を更新する */

@@ -855,8 +855,11 @@ namespace ZalnoFen.AstutePictureManager.Alpha {
         /// </summary>
         private void pictureBox_Resize(Object sender, EventArgs e) {
             // Resizing the picture box changes the displayed zoom, so the title and controls are
-            // refreshed.
-            this.UpdateComponentsStatus();
+            // refreshed. Auto-scaling inside InitializeComponent resizes it before
+            // InitializeCustomComponent has made the zoom bar, so that call is skipped.
+            if (this.TS_Ctrl_ZoomRateBar != null) {
+                this.UpdateComponentsStatus();
+            }
         }
 
         /// <summary>
@@ -957,9 +960,9 @@ namespace ZalnoFen.AstutePictureManager.Alpha {
             // accept M. The second test excludes it.
             if ((e.KeyData & Keys.Return).Equals(Keys.Return) && !(e.KeyData & Keys.M).Equals(Keys.M)) {
                 // 変更中のテキストと表示中のパスとが異なればフォルダ選択ディレクトリを更新
-                String path = this.TS_Navi_SpringAddressBar.Text.TrimEnd('\\');
+                String path = this.TS_Navi_SpringAddressBar.Text.TrimEnd(Path.DirectorySeparatorChar);
                 try {
-                    if (!path.Equals(this.ctrlOp.WorkingDirectoryPath.TrimEnd('\\'))) {
+                    if (!path.Equals(this.ctrlOp.WorkingDirectoryPath.TrimEnd(Path.DirectorySeparatorChar))) {
                         if (Directory.Exists(path)) {
                             this.ctrlOp.LoadFolderContents(Utility.ModifyPath(path), true);
                             this.UpdateComponentsStatus();

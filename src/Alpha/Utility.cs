@@ -121,21 +121,21 @@ namespace ZalnoFen.AstutePictureManager.Alpha
         {
             StringBuilder retPath = new StringBuilder(Environment.GetFolderPath(folderName));
 
-            // The result always ends in exactly one backslash, so file names can be appended
-            // straight onto it.
-            if (retPath.ToString().EndsWith("\\"))
+            // The result always ends in exactly one directory separator, so file names can be
+            // appended straight onto it.
+            if (retPath.ToString().EndsWith(System.IO.Path.DirectorySeparatorChar.ToString()))
                 return retPath.ToString();
             else
-                return retPath.Append(@"\").ToString();
+                return retPath.Append(System.IO.Path.DirectorySeparatorChar).ToString();
         }
 
         public static string ModifyPath(this string path)
         {
-            // path must not be null. An empty path becomes a single backslash.
-            if (path.EndsWith("\\"))
+            // path must not be null. An empty path becomes a single directory separator.
+            if (path.EndsWith(System.IO.Path.DirectorySeparatorChar.ToString()))
                 return path;
             else
-                return path + @"\";
+                return path + System.IO.Path.DirectorySeparatorChar;
         }
 
         #endregion

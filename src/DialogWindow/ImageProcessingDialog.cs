@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using ZalnoFen.AstutePictureManager.Alpha;
-using ZalnoFen.AstutePictureManager.Alpha.Utility;
+using static ZalnoFen.AstutePictureManager.Alpha.Utility;
 using ZalnoFen.AstutePictureManager.ImageProcessing;
 
 namespace ZalnoFen.AstutePictureManager.DialogWindow

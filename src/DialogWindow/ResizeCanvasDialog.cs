@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using ZalnoFen.AstutePictureManager.Alpha;
-using ZalnoFen.AstutePictureManager.Alpha.Utility;
+using static ZalnoFen.AstutePictureManager.Alpha.Utility;
 
 namespace ZalnoFen.AstutePictureManager.DialogWindow
 {

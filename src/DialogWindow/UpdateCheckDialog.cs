@@ -10,7 +10,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 
-using ZalnoFen.AstutePictureManager.Alpha.Utility;
+using static ZalnoFen.AstutePictureManager.Alpha.Utility;
 
 namespace ZalnoFen.AstutePictureManager.DialogWindow
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Drawing;
-using ZalnoFen.AstutePictureManager.Alpha.Utility;
+using static ZalnoFen.AstutePictureManager.Alpha.Utility;
 
 namespace ZalnoFen.AstutePictureManager.ImageProcessing
 {

@@ -4,8 +4,7 @@ using System.Drawing.Imaging;
 using System.Windows.Forms;
 
 using ZalnoFen.AstutePictureManager.Alpha;
-using ZalnoFen.AstutePictureManager.Alpha.Interface;
-using ZalnoFen.AstutePictureManager.Alpha.Utility;
+using static ZalnoFen.AstutePictureManager.Alpha.Utility;
 using ZalnoFen.AstutePictureManager.DialogWindow;
 
 namespace ZalnoFen.AstutePictureManager.ImageProcessing

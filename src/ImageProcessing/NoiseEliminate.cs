@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
-using ZalnoFen.AstutePictureManager.Alpha.Utility;
+using static ZalnoFen.AstutePictureManager.Alpha.Utility;
 
 namespace ZalnoFen.AstutePictureManager.ImageProcessing
 {

@@ -1,0 +1,109 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using ZalnoFen.AstutePictureManager.Alpha;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ZalnoFen.AstutePictureManager.Tests
+{
+    /// <summary>
+    /// Starts the program in a temporary home as Program.Main joins it, and answers each modal
+    /// window it opens with the next queued handler (a window with no handler left is cancelled).
+    /// </summary>
+    internal sealed class TestApp : IDisposable
+    {
+        public readonly string Root;
+        public readonly string Pictures;
+        public ControlOperator Ctrl;
+        public MainForm Window => this.Ctrl.MainWindow;
+        /// <summary>Captions of the modal windows that were answered, in order.</summary>
+        public readonly List<string> Shown = new List<string>();
+
+        private readonly Queue<Action<Form>> answers = new Queue<Action<Form>>();
+        private readonly HashSet<Form> handled = new HashSet<Form>();
+        private readonly Timer timer = new Timer { Interval = 50 };
+
+        public TestApp()
+        {
+            this.Root = Path.Combine(Path.GetTempPath(), "apm-" + Guid.NewGuid().ToString("N"));
+            this.Pictures = Path.Combine(this.Root, "Pictures");
+            Directory.CreateDirectory(this.Pictures);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(this.Root, "config"));
+            Environment.SetEnvironmentVariable("XDG_PICTURES_DIR", this.Pictures);
+            this.timer.Tick += this.AnswerModal;
+        }
+
+        /// <summary>Creates the controller and the main window as Program.Main does, and shows it.</summary>
+        public TestApp Start()
+        {
+            this.Ctrl = new ControlOperator();
+            this.Ctrl.MainWindow = new MainForm(this.Ctrl);
+            this.Window.Show();
+            Application.DoEvents();
+            this.timer.Start();
+            return this;
+        }
+
+        public static string Image(string path, int width, int height, Color color, ImageFormat format = null)
+        {
+            using (var bmp = new Bitmap(width, height, PixelFormat.Format24bppRgb))
+            {
+                using (var g = Graphics.FromImage(bmp)) g.Clear(color);
+                bmp.Save(path, format ?? ImageFormat.Png);
+            }
+            return path;
+        }
+
+        public string[] ListedNames => this.Window.ImageListView.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+
+        /// <summary>Selects the list item with that text, as a click on it does.</summary>
+        public void Select(string text)
+        {
+            foreach (ListViewItem item in this.Window.ImageListView.Items) item.Selected = item.Text == text;
+        }
+
+        /// <summary>Opens the list item with that text, as a double-click on it does.</summary>
+        public void Open(string text)
+        {
+            this.Select(text);
+            Alpha.AnonymousMethod.EventActions.LoadSelectedListItem(this.Ctrl);
+        }
+
+        public Color Pixel(int x, int y) => this.Ctrl.ImagePixelData.GetPixel(x, y);
+
+        public void Answer(params Action<Form>[] handlers)
+        {
+            foreach (var h in handlers) this.answers.Enqueue(h);
+        }
+
+        public static Action<Form> Press(DialogResult result) => f => f.DialogResult = result;
+
+        public static Action<Form> Click(string button) => f => ((Button)Find(f, button)).PerformClick();
+
+        public static Control Find(Form form, string name) => form.Controls.Find(name, true).Single();
+
+        private void AnswerModal(object sender, EventArgs e)
+        {
+            var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != this.Window && f.Visible && !this.handled.Contains(f));
+            if (form == null) return;
+            this.handled.Add(form);
+            this.Shown.Add(form.Text);
+            if (this.answers.Count > 0) this.answers.Dequeue()(form);
+            else form.DialogResult = DialogResult.Cancel;
+        }
+
+        public void Dispose()
+        {
+            this.timer.Stop();
+            if (this.Ctrl != null) this.Window.Dispose();
+            Application.DoEvents();
+            try { Directory.Delete(this.Root, true); } catch (IOException) { }
+        }
+    }
+}
