@@ -9,20 +9,23 @@ namespace ZalnoFen.AstutePictureManager.Tests
 {
     public class EditTests
     {
-        private static TestApp OpenImage(int width, int height, Color color)
+        private static TestApp OpenImage(int width, int height, Color color, string name = "a.png")
         {
             var app = new TestApp();
-            TestApp.Image(Path.Combine(app.Pictures, "a.png"), width, height, color);
+            TestApp.Image(Path.Combine(app.Pictures, name), width, height, color,
+                name.EndsWith(".jpg") ? System.Drawing.Imaging.ImageFormat.Jpeg : null);
             app.Start();
-            app.Open("a.png");
+            app.Open(name);
             return app;
         }
 
         [Fact]
         public void UndoAndRedoARotation()
         {
-            using (var app = OpenImage(30, 20, Color.Blue))
+            // A JPEG written by libgdiplus names no resolution unit.
+            using (var app = OpenImage(30, 20, Color.Blue, "a.jpg"))
             {
+                int corner = app.Pixel(29, 19).ToArgb();
                 EventActions.RightRotate(app.Ctrl);
                 Assert.Equal(new Size(20, 30), app.Ctrl.ImagePixelData.Size);
                 Assert.Equal(Utility.RotateAngle.Right, app.Ctrl.ImageProperty.ViewAngle);
@@ -30,13 +33,13 @@ namespace ZalnoFen.AstutePictureManager.Tests
                 EventActions.EditUndo(app.Ctrl);
                 Assert.Equal(new Size(30, 20), app.Ctrl.ImagePixelData.Size);
                 Assert.Equal(Utility.RotateAngle.None, app.Ctrl.ImageProperty.ViewAngle);
-                Assert.Equal(Color.Blue.ToArgb(), app.Pixel(29, 19).ToArgb());
+                Assert.Equal(corner, app.Pixel(29, 19).ToArgb());
                 Assert.False(app.Ctrl.EditLog.CanUndoEdit);
 
                 // Undo past the start keeps the image as loaded.
                 EventActions.EditUndo(app.Ctrl);
                 Assert.Equal(new Size(30, 20), app.Ctrl.ImagePixelData.Size);
-                Assert.Equal(Color.Blue.ToArgb(), app.Pixel(0, 0).ToArgb());
+                Assert.Equal(corner, app.Pixel(29, 19).ToArgb());
 
                 EventActions.EditRedo(app.Ctrl);
                 Assert.Equal(new Size(20, 30), app.Ctrl.ImagePixelData.Size);

@@ -79,8 +79,9 @@ namespace ZalnoFen.AstutePictureManager.Alpha
 			this.FilePath = filePath;
 			this.ImageSize = bitmap.Size;
 			// Only the horizontal DPI is kept; a bitmap with a different vertical DPI loses that
-			// value.
-			this.Resolution = bitmap.HorizontalResolution;
+			// value. libgdiplus reports 0 for a JPEG whose header names no unit, where GDI+
+			// reports 96, and a bitmap cannot be given a resolution of 0.
+			this.Resolution = bitmap.HorizontalResolution > 0 ? bitmap.HorizontalResolution : 96;
 			// The format comes from the file name alone, not from the bitmap's contents, so a
 			// misnamed file gets the wrong format.
 			this.ImageFormat = GetImageFormat(filePath);
