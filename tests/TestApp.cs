@@ -77,6 +77,19 @@ namespace ZalnoFen.AstutePictureManager.Tests
 
         public Color Pixel(int x, int y) => this.Ctrl.ImagePixelData.GetPixel(x, y);
 
+        /// <summary>A main-menu item by its designer name.</summary>
+        public ToolStripMenuItem MenuItem(string name) => Items(this.Window.TotalMenuStrip.Items).Single(i => i.Name == name);
+
+        private static IEnumerable<ToolStripMenuItem> Items(ToolStripItemCollection items) =>
+            items.OfType<ToolStripMenuItem>().SelectMany(i => new[] { i }.Concat(Items(i.DropDownItems)));
+
+        /// <summary>The last request that the shell stand-in (stubs/shell.c) recorded.</summary>
+        public static string LastShellRequest()
+        {
+            var log = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".shell-stub.log");
+            return File.Exists(log) ? File.ReadAllLines(log).Last() : null;
+        }
+
         public void Answer(params Action<Form>[] handlers)
         {
             foreach (var h in handlers) this.answers.Enqueue(h);
