@@ -24,6 +24,8 @@ namespace ZalnoFen.AstutePictureManager.Tests
         public MainForm Window => this.Ctrl.MainWindow;
         /// <summary>Captions of the modal windows that were answered, in order.</summary>
         public readonly List<string> Shown = new List<string>();
+        /// <summary>Texts of the message boxes that were answered, in order.</summary>
+        public readonly List<string> Messages = new List<string>();
 
         private readonly Queue<Action<Form>> answers = new Queue<Action<Form>>();
         private readonly HashSet<Form> handled = new HashSet<Form>();
@@ -97,6 +99,21 @@ namespace ZalnoFen.AstutePictureManager.Tests
 
         public static Action<Form> Press(DialogResult result) => f => f.DialogResult = result;
 
+        /// <summary>Leaves a window open, so that the windows it opens get the next handlers.</summary>
+        public static readonly Action<Form> Leave = f => { };
+
+        /// <summary>Runs the message loop until the condition holds or ten seconds pass.</summary>
+        public static bool WaitFor(Func<bool> condition)
+        {
+            var until = DateTime.Now.AddSeconds(10);
+            while (!condition() && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return condition();
+        }
+
         public static Action<Form> Click(string button) => f => ((Button)Find(f, button)).PerformClick();
 
         public static Control Find(Form form, string name) => form.Controls.Find(name, true).Single();
@@ -107,8 +124,11 @@ namespace ZalnoFen.AstutePictureManager.Tests
             if (form == null) return;
             this.handled.Add(form);
             this.Shown.Add(form.Text);
-            if (this.answers.Count > 0) this.answers.Dequeue()(form);
-            else form.DialogResult = DialogResult.Cancel;
+            var text = form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            if (text != null) this.Messages.Add((string)text.GetValue(form));
+            // The handler runs after this tick returns, so a window it opens is answered too.
+            var answer = this.answers.Count > 0 ? this.answers.Dequeue() : Press(DialogResult.Cancel);
+            form.BeginInvoke((Action)(() => answer(form)));
         }
 
         public void Dispose()

@@ -6,4 +6,4 @@ runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tool
 dotnet build tests -c Release -nologo -v q
 # A fresh home keeps the settings file and Mono's registry of this run apart from the user's.
 export HOME="$(mktemp -d)" MONO_IOMAP=all
-xvfb-run -a -s "-screen 0 1280x1024x24 -extension MIT-SHM" mono "$runner" tests/bin/Release/net48/AstutePictureManager.Tests.dll -noshadow
+xvfb-run -a -s "-screen 0 1280x1024x24 -extension MIT-SHM" mono "$runner" tests/bin/Release/net48/AstutePictureManager.Tests.dll -noshadow -noappdomain
