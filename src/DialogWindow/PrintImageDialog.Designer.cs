@@ -354,6 +354,10 @@ namespace ZalnoFen.AstutePictureManager.DialogWindow {
         private void printImage_PrintPage(object sender , System.Drawing.Printing.PrintPageEventArgs e) {
             double resetRate = 1.0;
             System.Drawing.RectangleF pageF = e.Graphics.VisibleClipBounds;
+            // Mono's printer graphics report an empty clip; the page itself is that area.
+            if(pageF.IsEmpty) {
+                pageF = e.PageBounds;
+            }
             System.Drawing.Rectangle pageR = this.printImage.DefaultPageSettings.Bounds;
 
             if(this.landscapePreview) {

@@ -1,0 +1,43 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using Xunit;
+using ZalnoFen.AstutePictureManager.Alpha.AnonymousMethod;
+
+namespace ZalnoFen.AstutePictureManager.Tests
+{
+    public class PrintTests
+    {
+        [Fact]
+        public void PrintToThePdfPrinter()
+        {
+            // cups-pdf writes into the PDF folder of the user's own home (tests/run.sh names it).
+            var outDir = Environment.GetEnvironmentVariable("CUPS_PDF_DIR");
+            Directory.CreateDirectory(outDir);
+            var before = Directory.GetFiles(outDir, "*.pdf");
+            using (var app = new TestApp())
+            {
+                TestApp.Image(Path.Combine(app.Pictures, "print.png"), 400, 250, Color.Blue);
+                app.Start();
+                app.Open("print.png");
+                string printer = null;
+                app.Answer(f =>
+                {
+                    printer = (string)((ComboBox)TestApp.Find(f, "printerListComboBox")).SelectedItem;
+                    TestApp.Click("printButton")(f);
+                });
+
+                EventActions.PrintImageFile(app.Ctrl);
+
+                Assert.Equal("PDF", printer);
+                Assert.True(TestApp.WaitFor(() => Directory.GetFiles(outDir, "*.pdf").Except(before).Any()));
+                System.Threading.Thread.Sleep(500);
+                var pdf = Encoding.ASCII.GetString(File.ReadAllBytes(Directory.GetFiles(outDir, "*.pdf").Except(before).Single()));
+                Assert.Contains("/Subtype/Image", pdf.Replace(" ", string.Empty));
+            }
+        }
+    }
+}
