@@ -99,6 +99,30 @@ namespace ZalnoFen.AstutePictureManager.Tests
 
         public static Action<Form> Press(DialogResult result) => f => f.DialogResult = result;
 
+        /// <summary>Chooses a path in a file or folder dialog and presses OK.</summary>
+        public static Action<Form> Choose(string path) => f =>
+        {
+            var owner = f.GetType().GetField("owner", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
+            if (owner is FolderBrowserDialog folder) folder.SelectedPath = path;
+            else ((FileDialog)owner).FileName = path;
+            f.DialogResult = DialogResult.OK;
+        };
+
+        /// <summary>Types a name into EditNameDialog and presses OK.</summary>
+        public static Action<Form> Name(string name, bool folder = false) => f =>
+        {
+            if (folder) ((CheckBox)Find(f, "createFolderCheckBox")).Checked = true;
+            Find(f, "nameTextBox").Text = name;
+            Click("acceptButton")(f);
+        };
+
+        /// <summary>Calls a private member of the main window, as its event wiring does.</summary>
+        public object Call(string method, params object[] args) =>
+            typeof(MainForm).GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this.Window, args);
+
+        public T Field<T>(string name) =>
+            (T)typeof(MainForm).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(this.Window);
+
         /// <summary>Leaves a window open, so that the windows it opens get the next handlers.</summary>
         public static readonly Action<Form> Leave = f => { };
 
