@@ -104,9 +104,20 @@ namespace ZalnoFen.AstutePictureManager.Tests
         {
             var owner = f.GetType().GetField("owner", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
             if (owner is FolderBrowserDialog folder) folder.SelectedPath = path;
-            else ((FileDialog)owner).FileName = path;
-            f.DialogResult = DialogResult.OK;
+            else
+            {
+                // Mono's file dialog makes thumbnails of the pictures in a thread that deadlocks
+                // with a close before it is done, so the test waits as a user would.
+                var until = DateTime.Now.AddSeconds(2);
+                WaitFor(() => DateTime.Now > until);
+                // It reads the name from its editable combo box when OK is pressed.
+                Descendants(f).OfType<ComboBox>().First(c => c.Text == Path.GetFileName(((FileDialog)owner).FileName)).Text = path;
+            }
+            f.AcceptButton.PerformClick();
         };
+
+        private static IEnumerable<Control> Descendants(Control control) =>
+            control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
 
         /// <summary>Types a name into EditNameDialog and presses OK.</summary>
         public static Action<Form> Name(string name, bool folder = false) => f =>
