@@ -163,7 +163,12 @@ namespace ZalnoFen.AstutePictureManager.Tests
             if (text != null) this.Messages.Add((string)text.GetValue(form));
             // The handler runs after this tick returns, so a window it opens is answered too.
             var answer = this.answers.Count > 0 ? this.answers.Dequeue() : Press(DialogResult.Cancel);
-            form.BeginInvoke((Action)(() => answer(form)));
+            form.BeginInvoke((Action)(() =>
+            {
+                // A handler that fails closes its window, so the test fails instead of hanging.
+                try { answer(form); }
+                catch (Exception ex) { this.Shown.Add(ex.Message); form.DialogResult = DialogResult.Cancel; }
+            }));
         }
 
         public void Dispose()
