@@ -39,6 +39,8 @@ namespace ZalnoFen.AstutePictureManager.Tests
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(this.Root, "config"));
             Environment.SetEnvironmentVariable("XDG_PICTURES_DIR", this.Pictures);
             this.timer.Tick += this.AnswerModal;
+            // A picture left on the clipboard by an earlier test would change what the dialogs offer.
+            Clipboard.Clear();
         }
 
         /// <summary>Creates the controller and the main window as Program.Main does, and shows it.</summary>
