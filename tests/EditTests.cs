@@ -9,15 +9,8 @@ namespace ZalnoFen.AstutePictureManager.Tests
 {
     public class EditTests
     {
-        private static TestApp OpenImage(int width, int height, Color color, string name = "a.png")
-        {
-            var app = new TestApp();
-            TestApp.Image(Path.Combine(app.Pictures, name), width, height, color,
-                name.EndsWith(".jpg") ? System.Drawing.Imaging.ImageFormat.Jpeg : null);
-            app.Start();
-            app.Open(name);
-            return app;
-        }
+        private static TestApp OpenImage(int width, int height, Color color, string name = "a.png") =>
+            TestApp.Opened(width, height, g => g.Clear(color), name);
 
         [Fact]
         public void UndoAndRedoARotation()

@@ -11,22 +11,8 @@ namespace ZalnoFen.AstutePictureManager.Tests
     public class ImageEditTests
     {
         /// <summary>Opens a 20x10 picture, red on its left half and blue on its right.</summary>
-        private static TestApp OpenHalves()
-        {
-            var app = new TestApp();
-            using (var bmp = new Bitmap(20, 10, System.Drawing.Imaging.PixelFormat.Format24bppRgb))
-            {
-                using (var g = Graphics.FromImage(bmp))
-                {
-                    g.Clear(Color.Red);
-                    g.FillRectangle(Brushes.Blue, 10, 0, 10, 10);
-                }
-                bmp.Save(Path.Combine(app.Pictures, "halves.png"));
-            }
-            app.Start();
-            app.Open("halves.png");
-            return app;
-        }
+        private static TestApp OpenHalves() =>
+            TestApp.Opened(20, 10, g => { g.Clear(Color.Red); g.FillRectangle(Brushes.Blue, 10, 0, 10, 10); });
 
         private static int Argb(Color c) => c.ToArgb();
 

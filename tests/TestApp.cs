@@ -64,6 +64,20 @@ namespace ZalnoFen.AstutePictureManager.Tests
             return path;
         }
 
+        /// <summary>Starts with one picture, drawn by draw, in the home folder and opens it.</summary>
+        public static TestApp Opened(int width, int height, Action<Graphics> draw, string name = "a.png")
+        {
+            var app = new TestApp();
+            using (var bmp = new Bitmap(width, height, PixelFormat.Format24bppRgb))
+            {
+                using (var g = Graphics.FromImage(bmp)) draw(g);
+                bmp.Save(Path.Combine(app.Pictures, name), name.EndsWith(".jpg") ? ImageFormat.Jpeg : ImageFormat.Png);
+            }
+            app.Start();
+            app.Open(name);
+            return app;
+        }
+
         public string[] ListedNames => this.Window.ImageListView.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
 
         /// <summary>Selects the list item with that text, as a click on it does.</summary>

@@ -9,18 +9,7 @@ namespace ZalnoFen.AstutePictureManager.Tests
 {
     public class ToneAndFilterTests
     {
-        private static TestApp Open(Action<Graphics> draw)
-        {
-            var app = new TestApp();
-            using (var bmp = new Bitmap(16, 16, System.Drawing.Imaging.PixelFormat.Format24bppRgb))
-            {
-                using (var g = Graphics.FromImage(bmp)) draw(g);
-                bmp.Save(Path.Combine(app.Pictures, "a.png"));
-            }
-            app.Start();
-            app.Open("a.png");
-            return app;
-        }
+        private static TestApp Open(Action<Graphics> draw) => TestApp.Opened(16, 16, draw);
 
         /// <summary>Picks a filter and an algorithm in ImageProcessingDialog and presses OK.</summary>
         private static Action<Form> Apply(int algorithm = 0, int? value = null) => f =>
