@@ -2093,12 +2093,7 @@ namespace ZalnoFen.AstutePictureManager.Alpha
 				}
 
 				/* 参照画像を回転させて主画像コントロールに設定する */
-				// libgdiplus frees a bitmap that has already been drawn twice in RotateFlip, so a
-				// clone takes its place before it is turned.
-				var rotated = (Bitmap)ImagePixelData.Clone();
-				ImagePixelData.Dispose();
-				ImagePixelData = rotated;
-				ImagePixelData.RotateFlip(rotateFlipType);
+				RotateFlipPixelData(rotateFlipType);
 
 				/* 参照画像の状態を更新する */
 				this.ImageProperty.Write(this.ImageProperty.FilePath, ImagePixelData, this.ImageProperty.ViewRate, bmpInfo.Angle, this.ImageProperty.Interpolation);
@@ -2106,6 +2101,20 @@ namespace ZalnoFen.AstutePictureManager.Alpha
 				return true;
 			}
 			return false;
+		}
+
+		/// <summary>
+		/// 参照画像のピクセルデータを指定された値で回転・反転させます。
+		/// </summary>
+		/// <param name="rotateFlipType">参照画像の回転を表す値</param>
+		public void RotateFlipPixelData(RotateFlipType rotateFlipType)
+		{
+			// libgdiplus frees a bitmap that has already been drawn twice in RotateFlip, so a
+			// clone takes its place before it is turned.
+			var rotated = (Bitmap)ImagePixelData.Clone();
+			ImagePixelData.Dispose();
+			ImagePixelData = rotated;
+			ImagePixelData.RotateFlip(rotateFlipType);
 		}
 
 		/// <summary>

@@ -1586,11 +1586,7 @@ namespace ZalnoFen.AstutePictureManager.Alpha.AnonymousMethod
                 }
 
                 log.Angle = Utility.RotateAngle.None;
-                // As in ControlOperator.RotateImage, a clone is turned in place of the drawn bitmap.
-                Bitmap rotated = (Bitmap)ctrlOp.ImagePixelData.Clone();
-                ctrlOp.ImagePixelData.Dispose();
-                ctrlOp.ImagePixelData = rotated;
-                ctrlOp.ImagePixelData.RotateFlip(type);
+                ctrlOp.RotateFlipPixelData(type);
                 ctrlOp.ImageProperty.ViewAngle = log.Angle;
                 // ImageSize is refreshed after the rotation because a quarter turn swaps width and
                 // height, and DrawImagePixelData sizes the drawing area from it.
