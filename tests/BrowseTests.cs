@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 using ZalnoFen.AstutePictureManager.Alpha.AnonymousMethod;
@@ -55,16 +56,34 @@ namespace ZalnoFen.AstutePictureManager.Tests
                 var bar = app.Field<ToolStripItem>("TS_Navi_SpringAddressBar");
 
                 bar.Text = other;
-                app.Call("TS_Navi_SpringAddressBar_KeyDown", bar, new KeyEventArgs(Keys.Return));
+                var enter = new KeyEventArgs(Keys.Return);
+                app.Call("TS_Navi_SpringAddressBar_KeyDown", bar, enter);
                 Assert.Equal(Dir(other), app.Ctrl.WorkingDirectoryPath);
+                // Enter is consumed, so its character reaches no message box.
+                Assert.True(enter.SuppressKeyPress);
 
-                bar.Text = Path.Combine(app.Root, "missing");
+                // Only Enter acts: "/" and "-" are typed into the path.
+                var missing = Path.Combine(app.Root, "missing");
+                bar.Text = missing;
+                app.Call("TS_Navi_SpringAddressBar_KeyDown", bar, new KeyEventArgs(Keys.OemQuestion));
+                app.Call("TS_Navi_SpringAddressBar_KeyDown", bar, new KeyEventArgs(Keys.OemMinus));
+                Assert.Empty(app.Shown);
+                Assert.Equal(missing, bar.Text);
                 app.Call("TS_Navi_SpringAddressBar_KeyDown", bar, new KeyEventArgs(Keys.Return));
                 Assert.Equal(new[] { "Error :: DirectoryNotFoundException" }, app.Shown);
                 Assert.Equal(Dir(other), bar.Text);
 
-                app.Answer(TestApp.Choose(app.Pictures));
+                // The folder dialog opens on the current folder.
+                string shown = null;
+                app.Answer(f =>
+                {
+                    var tree = TestApp.Descendants(f).OfType<TreeView>().Single();
+                    TestApp.WaitFor(() => tree.SelectedNode != null);
+                    shown = tree.SelectedNode?.Text;
+                    TestApp.Choose(app.Pictures)(f);
+                });
                 EventActions.SelectWorkingDirectory(app.Ctrl);
+                Assert.Equal("other", shown);
                 Assert.Equal(Dir(app.Pictures), app.Ctrl.WorkingDirectoryPath);
             }
         }

@@ -33,7 +33,8 @@ namespace ZalnoFen.AstutePictureManager.Tests
 
         public TestApp()
         {
-            this.Root = Path.Combine(Path.GetTempPath(), "apm-" + Guid.NewGuid().ToString("N"));
+            // Under the home folder, as a user's pictures are, so that the folder dialog reaches them.
+            this.Root = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "apm-" + Guid.NewGuid().ToString("N"));
             this.Pictures = Path.Combine(this.Root, "Pictures");
             Directory.CreateDirectory(this.Pictures);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(this.Root, "config"));
@@ -132,7 +133,7 @@ namespace ZalnoFen.AstutePictureManager.Tests
             f.AcceptButton.PerformClick();
         };
 
-        private static IEnumerable<Control> Descendants(Control control) =>
+        public static IEnumerable<Control> Descendants(Control control) =>
             control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
 
         /// <summary>Types a name into EditNameDialog and presses OK.</summary>

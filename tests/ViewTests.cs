@@ -32,6 +32,18 @@ namespace ZalnoFen.AstutePictureManager.Tests
                 Assert.Equal(string.Empty, app.Ctrl.ImageProperty.FileName);
                 Assert.Equal(-1, app.Ctrl.ViewedImageIndex);
                 Assert.Equal("Astute Picture Manager", app.Window.Text);
+
+                // A list item whose file was deleted behind the program's back leaves the
+                // program as a close does, and the next picture opens.
+                app.Open("a.png");
+                File.Delete(Path.Combine(app.Pictures, "b.png"));
+                app.Open("b.png");
+                Assert.Equal(new[] { "Error" }, app.Shown);
+                Assert.Equal(-1, app.Ctrl.ViewedImageIndex);
+                Assert.Equal("Astute Picture Manager", app.Window.Text);
+                Assert.DoesNotContain("b.png", app.ListedNames);
+                app.Open("c.png");
+                Assert.Equal("c.png", app.Ctrl.ImageProperty.FileName);
             }
         }
 
@@ -41,6 +53,7 @@ namespace ZalnoFen.AstutePictureManager.Tests
             using (var app = new TestApp())
             {
                 TestApp.Image(Path.Combine(app.Pictures, "a.png"), 100, 50, Color.Red);
+                TestApp.Image(Path.Combine(app.Pictures, "small.png"), 10, 5, Color.Red);
                 app.Start();
                 app.Open("a.png");
 
@@ -74,6 +87,12 @@ namespace ZalnoFen.AstutePictureManager.Tests
                 EventActions.SetNNeighborInterpolation(app.Ctrl);
                 Assert.Equal(InterpolationMode.NearestNeighbor, app.Ctrl.ImageProperty.Interpolation);
                 Assert.True(app.MenuItem("menu_Edit_SetNNeighbor").Checked);
+
+                // A small picture fitted beyond the bar's range leaves the bar at its end.
+                app.Open("small.png");
+                EventActions.ZoomFitWindow(app.Ctrl);
+                Assert.True(app.Ctrl.ImageProperty.ViewRate > 8);
+                Assert.Equal(bar.Maximum, bar.Value);
             }
         }
     }

@@ -107,6 +107,14 @@ namespace ZalnoFen.AstutePictureManager.Tests
                 app.Call("HandleKeyEvent", app.Window.ImageListView, new KeyEventArgs(Keys.Control | Keys.Oemcomma));
                 app.Call("HandleKeyEvent", app.Window.ImageListView, new KeyEventArgs(Keys.Control | Keys.Y));
                 Assert.Equal(Utility.RotateAngle.Left, app.Ctrl.ImageProperty.ViewAngle);
+
+                // A picture on the clipboard lets paste run, and no other disabled item: close
+                // with nothing open does nothing.
+                app.Answer(TestApp.Press(DialogResult.Yes));
+                EventActions.CloseImageFile(app.Ctrl);
+                Clipboard.SetImage(new Bitmap(2, 2));
+                app.Call("HandleKeyEvent", app.Window.ImageListView, new KeyEventArgs(Keys.Control | Keys.W));
+                Assert.Equal(new[] { "ファイル編集破棄の確認" }, app.Shown);
             }
         }
 

@@ -1621,9 +1621,16 @@ namespace ZalnoFen.AstutePictureManager.Alpha
 			}
 			else
 			{
+				// 閉じる操作と同様に参照画像を解放してから、エラーを表示して作業フォルダを再読込みする
+				if (!string.Empty.Equals(this.ImageProperty.FilePath))
+				{
+					ReleaseImageFile();
+				}
+				this.ViewedImageIndex = -1;
 				_ = MessageBox.Show("開こうとしている画像ファイルは指定されたフォルダパスに\r\n存在しません。", @"Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
 				ReloadWorkingDirectory();
+				this._mainWindow.UpdateComponentsStatus();
 			}
 
 			return false;

@@ -511,10 +511,11 @@ namespace ZalnoFen.AstutePictureManager.Alpha {
                     + (Int32)Math.Round(this.ctrlOp.ImageProperty.ViewRate * 100, MidpointRounding.AwayFromZero) + "%";
 
                 this.TS_Ctrl_ZoomRateBar.Enabled = true;
-                // This is the inverse of the scroll mapping, e.g. ViewRate 2.5 gives 25000.
-                // ViewRate must stay within the bar's 0 to 8.0 range, because a track bar rejects
+                // This is the inverse of the scroll mapping, e.g. ViewRate 2.5 gives 25000. A rate
+                // outside the bar's 0 to 8.0 range is shown at its end, because a track bar rejects
                 // a Value outside Minimum..Maximum.
-                this.TS_Ctrl_ZoomRateBar.Value = (Int32)(this.ctrlOp.ImageProperty.ViewRate * 10000);
+                this.TS_Ctrl_ZoomRateBar.Value = Math.Max(this.TS_Ctrl_ZoomRateBar.Minimum,
+                    Math.Min(this.TS_Ctrl_ZoomRateBar.Maximum, (Int32)(this.ctrlOp.ImageProperty.ViewRate * 10000)));
             }
             else {
                 this.TS_Ctrl_ZoomRateBar.Enabled = false;
@@ -936,14 +937,14 @@ namespace ZalnoFen.AstutePictureManager.Alpha {
         private void HandleKeyEvent(Object sender, KeyEventArgs e) {
             Action<ControlOperator> act;
             // A shortcut runs at most once, and only when a menu item sharing its action is
-            // enabled. When no such item is enabled, it also runs if the clipboard holds an image.
+            // enabled. When no such item is enabled, paste also runs if the clipboard holds an image.
             if (this.keyEventMap.TryGetValue(e.KeyData, out act)) {
                 foreach (KeyValuePair<ToolStripMenuItem, Action<ControlOperator>> kppair in this.menuEventMap) {
                     if (kppair.Value.Equals(act) && kppair.Key.Enabled) {
                         act(this.ctrlOp);
                         break;
                     }
-                    else if (kppair.Value.Equals(act) && Clipboard.ContainsImage()) {
+                    else if (kppair.Value.Equals(act) && act.Equals(EventActions.DataPaste) && Clipboard.ContainsImage()) {
                         act(this.ctrlOp);
                         break;
                     }
@@ -956,9 +957,10 @@ namespace ZalnoFen.AstutePictureManager.Alpha {
         /// </summary>
         /// <param name="sender">アドレスバー</param>
         private void TS_Navi_SpringAddressBar_KeyDown(Object sender, KeyEventArgs e) {
-            // The bits of Return are contained in those of M, so the first test alone would also
-            // accept M. The second test excludes it.
-            if ((e.KeyData & Keys.Return).Equals(Keys.Return) && !(e.KeyData & Keys.M).Equals(Keys.M)) {
+            // Only Enter acts. The key is consumed, so its character reaches neither the bar nor a
+            // message box shown below.
+            if (Keys.Return.Equals(e.KeyCode)) {
+                e.SuppressKeyPress = true;
                 // 変更中のテキストと表示中のパスとが異なればフォルダ選択ディレクトリを更新
                 String path = this.TS_Navi_SpringAddressBar.Text.TrimEnd(Path.DirectorySeparatorChar);
                 try {

@@ -120,7 +120,7 @@ namespace ZalnoFen.AstutePictureManager.Alpha.AnonymousMethod
             fBrowserDialog.Description
                 = "画像ファイルがあるフォルダ、または、画像ファイル"
                 + "があるサブフォルダを含むフォルダを選択してください。";
-            fBrowserDialog.RootFolder = Environment.SpecialFolder.DesktopDirectory;
+            fBrowserDialog.RootFolder = Environment.SpecialFolder.Desktop;
             fBrowserDialog.SelectedPath
                 = Directory.Exists(ctrlOp.WorkingDirectoryPath) ?
                 ctrlOp.WorkingDirectoryPath : ctrlOp.DefaultHomeDirectory;
