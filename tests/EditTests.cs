@@ -56,6 +56,7 @@ namespace ZalnoFen.AstutePictureManager.Tests
                 Assert.Equal(Color.FromArgb(10, 20, 30).ToArgb(), app.Pixel(0, 0).ToArgb());
                 Assert.Equal(Utility.RotateAngle.None, app.Ctrl.ImageProperty.ViewAngle);
                 Assert.False(app.Ctrl.EditLog.CanUndoEdit);
+                Assert.True(app.Ctrl.AlreadyModifySaved);
             }
         }
 

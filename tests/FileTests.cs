@@ -27,10 +27,17 @@ namespace ZalnoFen.AstutePictureManager.Tests
                 Assert.Contains("album", app.ListedNames);
 
                 // An empty name keeps the dialog open with an error box; the user then cancels.
-                app.Answer(f => { TestApp.Find(f, "nameTextBox").Text = string.Empty; TestApp.Click("acceptButton")(f); f.DialogResult = DialogResult.Cancel; },
-                           TestApp.Press(DialogResult.OK));
+                bool open = false;
+                app.Answer(f =>
+                {
+                    TestApp.Find(f, "nameTextBox").Text = string.Empty;
+                    TestApp.Click("acceptButton")(f);
+                    open = f.Visible && f.DialogResult == DialogResult.None;
+                    f.DialogResult = DialogResult.Cancel;
+                }, TestApp.Press(DialogResult.OK));
                 EventActions.CreateObject(app.Ctrl);
                 Assert.Equal("ERROR :: 名前の未入力", app.Shown[3]);
+                Assert.True(open);
                 Assert.Equal(2, Directory.GetFileSystemEntries(app.Pictures).Length);
             }
         }

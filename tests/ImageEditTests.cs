@@ -11,8 +11,8 @@ namespace ZalnoFen.AstutePictureManager.Tests
     public class ImageEditTests
     {
         /// <summary>Opens a 20x10 picture, red on its left half and blue on its right.</summary>
-        private static TestApp OpenHalves() =>
-            TestApp.Opened(20, 10, g => { g.Clear(Color.Red); g.FillRectangle(Brushes.Blue, 10, 0, 10, 10); });
+        private static TestApp OpenHalves(string name = "a.png") =>
+            TestApp.Opened(20, 10, g => { g.Clear(Color.Red); g.FillRectangle(Brushes.Blue, 10, 0, 10, 10); }, name);
 
         private static int Argb(Color c) => c.ToArgb();
 
@@ -70,7 +70,33 @@ namespace ZalnoFen.AstutePictureManager.Tests
                 // The picture stays centred on the wider canvas.
                 Assert.Equal(Argb(Color.Red), Argb(app.Pixel(12, 10)));
                 Assert.Equal(Argb(Color.Blue), Argb(app.Pixel(47, 10)));
-                Assert.NotEqual(Argb(Color.Red), Argb(app.Pixel(2, 10)));
+                // ホワイト, the first margin colour, is white.
+                Assert.Equal(Argb(Color.White), Argb(app.Pixel(2, 10)));
+            }
+        }
+
+        [Fact]
+        public void EditAndSaveAnIndexedGif()
+        {
+            using (var app = OpenHalves("a.gif"))
+            {
+                var right = app.Pixel(19, 0);
+                EventActions.HorizontalFlip(app.Ctrl);
+                Assert.Equal(Argb(right), Argb(app.Pixel(0, 0)));
+                app.Answer(TestApp.Click("acceptButton"));
+                EventActions.Grayscale(app.Ctrl);
+                var gray = app.Pixel(0, 0);
+                Assert.Equal(new[] { gray.R, gray.R }, new[] { gray.G, gray.B });
+                Assert.NotEqual(Argb(right), Argb(gray));
+
+                app.Answer(TestApp.Press(DialogResult.Yes));
+                EventActions.SaveImageFile(app.Ctrl);
+                using (var saved = new Bitmap(Path.Combine(app.Pictures, "a.gif")))
+                {
+                    Assert.Equal(System.Drawing.Imaging.ImageFormat.Gif, saved.RawFormat);
+                    var pixel = saved.GetPixel(0, 0);
+                    Assert.Equal(new[] { pixel.R, pixel.R }, new[] { pixel.G, pixel.B });
+                }
             }
         }
 

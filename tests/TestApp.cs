@@ -72,7 +72,7 @@ namespace ZalnoFen.AstutePictureManager.Tests
             using (var bmp = new Bitmap(width, height, PixelFormat.Format24bppRgb))
             {
                 using (var g = Graphics.FromImage(bmp)) draw(g);
-                bmp.Save(Path.Combine(app.Pictures, name), name.EndsWith(".jpg") ? ImageFormat.Jpeg : ImageFormat.Png);
+                bmp.Save(Path.Combine(app.Pictures, name), name.EndsWith(".jpg") ? ImageFormat.Jpeg : name.EndsWith(".gif") ? ImageFormat.Gif : ImageFormat.Png);
             }
             app.Start();
             app.Open(name);

@@ -1604,8 +1604,7 @@ namespace ZalnoFen.AstutePictureManager.Alpha
 				// When the same file is chosen again, nothing is reloaded and false is returned.
 				if ((!newPath.Equals(oldPath)) || (oldPath.Equals(string.Empty)))
 				{
-					// The second argument false turns off embedded color management when loading.
-					this.ImagePixelData = new Bitmap(newPath, false);
+					this.ImagePixelData = LoadPixelData(newPath);
 
 					this.ImageProperty.Write(newPath, this.ImagePixelData, 1.0, Utility.RotateAngle.None, this.InterpolateMethod);
 
@@ -1783,10 +1782,11 @@ namespace ZalnoFen.AstutePictureManager.Alpha
 					ImagePixelData.Dispose();
 
 					// メインウィンドウに開かれている画像のピクセルデータを取得する
-					ImagePixelData = new Bitmap(this.ImageProperty.FilePath, false);
+					ImagePixelData = LoadPixelData(this.ImageProperty.FilePath);
 
 					// 参照画像情報を更新する
 					this.ImageProperty.Write(this.ImageProperty.FilePath, ImagePixelData, this.ImageProperty.ViewRate, this.ImageProperty.ViewAngle, this.ImageProperty.Interpolation);
+					this.AlreadyModifySaved = true;
 				}
 				else
 				{
@@ -2108,6 +2108,26 @@ namespace ZalnoFen.AstutePictureManager.Alpha
 				return true;
 			}
 			return false;
+		}
+
+		/// <summary>
+		/// 指定された画像ファイルから、編集できる形式のピクセルデータを読み込みます。
+		/// </summary>
+		/// <param name="filePath">画像ファイルのパス</param>
+		private static Bitmap LoadPixelData(string filePath)
+		{
+			// The second argument false turns off embedded color management when loading.
+			var bitmap = new Bitmap(filePath, false);
+			// libgdiplus cannot lock an indexed bitmap as 24 bits for writing, where GDI+
+			// converts it, so an indexed picture is edited as a 32-bit copy.
+			if ((bitmap.PixelFormat & PixelFormat.Indexed) == 0)
+			{
+				return bitmap;
+			}
+			using (bitmap)
+			{
+				return new Bitmap(bitmap);
+			}
 		}
 
 		/// <summary>

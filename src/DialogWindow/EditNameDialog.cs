@@ -388,7 +388,6 @@ public sealed class EditNameDialog : Form
         // 
         // acceptButton
         // 
-        this.acceptButton.DialogResult = System.Windows.Forms.DialogResult.OK;
         this.acceptButton.Location = new System.Drawing.Point(324, 247);
         this.acceptButton.Margin = new System.Windows.Forms.Padding(0, 3, 0, 3);
         this.acceptButton.Name = "acceptButton";
@@ -777,12 +776,11 @@ public sealed class EditNameDialog : Form
             { // 編集時は元の名前に戻す
                 nameTextBox.Text = _fileName;
             }
-            // None keeps the dialog open even though the button's DialogResult is OK.
-            this.DialogResult = DialogResult.None;
             return;
         }
         // The stored name keeps any extension typed here, and the FileName getter removes it when
         // read.
         _fileName = nameTextBox.Text;
+        this.DialogResult = DialogResult.OK;
     }
 }

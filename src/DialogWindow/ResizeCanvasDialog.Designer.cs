@@ -389,7 +389,6 @@ namespace ZalnoFen.AstutePictureManager.DialogWindow
             // 
             // acceptButton
             // 
-            this.acceptButton.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.acceptButton.Location = new System.Drawing.Point(224, 274);
             this.acceptButton.Margin = new System.Windows.Forms.Padding(0, 0, 0, 6);
             this.acceptButton.Name = "acceptButton";

@@ -565,7 +565,7 @@ namespace ZalnoFen.AstutePictureManager.DialogWindow
                     }
 
                     //0～3の4行の色指定は固定色なので指定値に基づいて枠内のバーに色を表示させる
-                    previewColorPictureBox.BackColor = colorComboBox.SelectedIndex == 3 ? Color.Black : colorComboBox.SelectedIndex == 2 ? Color.Gray : colorComboBox.SelectedIndex == 1 ? Color.Silver : Color.WhiteSmoke;
+                    previewColorPictureBox.BackColor = colorComboBox.SelectedIndex == 3 ? Color.Black : colorComboBox.SelectedIndex == 2 ? Color.Gray : colorComboBox.SelectedIndex == 1 ? Color.Silver : Color.White;
                 }
 
                 // This records the last real row, which the separator skip uses to tell the
@@ -598,6 +598,10 @@ namespace ZalnoFen.AstutePictureManager.DialogWindow
             {
                 //変更なしのためダイアログ結果をキャンセル[Cancel]に指定
                 DialogResult = DialogResult.Cancel;
+            }
+            else
+            {
+                DialogResult = DialogResult.OK;
             }
         }
 
