@@ -89,5 +89,45 @@ namespace ZalnoFen.AstutePictureManager.Tests
                 Run(EventActions.MosaicPixelete, () => Assert.Equal(Gray(0), Gray(9)), Apply());
             }
         }
+
+        /// <summary>Applies a job to a picture drawn for it and checks the red values of its pixels.</summary>
+        private static void Filtered(Action<Graphics> draw, Action<Alpha.ControlOperator> job, Action<Form> answer, Action<Func<int, int, int>> check)
+        {
+            using (var app = Open(draw))
+            {
+                app.Answer(answer);
+                job(app.Ctrl);
+                check((x, y) => app.Pixel(x, y).R);
+            }
+        }
+
+        private static Brush Gray(int level) => new SolidBrush(Color.FromArgb(level, level, level));
+
+        [Fact]
+        public void OtsuAndFiltersKeepLevelsAndEdgesInPlace()
+        {
+            // 判別分析法 separates black from the two greys, so grey 100 turns white.
+            Filtered(g => { g.Clear(Color.Black); g.FillRectangle(Gray(100), 8, 0, 8, 8); g.FillRectangle(Gray(200), 8, 8, 8, 8); },
+                     EventActions.Binarization, Apply(2), gray => Assert.Equal(new[] { 0, 255, 255 }, new[] { gray(4, 4), gray(12, 4), gray(12, 12) }));
+            // Sobel gives the same value on all four edges of a square 10 levels brighter.
+            Filtered(g => { g.Clear(Color.FromArgb(100, 100, 100)); g.FillRectangle(Gray(110), 4, 4, 8, 8); },
+                     EventActions.ExtractEdge, Apply(0), gray =>
+                     {
+                         Assert.InRange(gray(4, 8), 1, 255);
+                         Assert.Equal(new[] { gray(4, 8), gray(4, 8), gray(4, 8) }, new[] { gray(11, 8), gray(8, 4), gray(8, 11) });
+                     });
+            // A 5x5 average of one bright pixel stays centred on it.
+            Filtered(g => { g.Clear(Color.Black); g.FillRectangle(Brushes.White, 8, 8, 1, 1); },
+                     EventActions.Smoothing, Apply(2), gray =>
+                     {
+                         Assert.InRange(gray(6, 8), 1, 255);
+                         Assert.Equal(gray(6, 8), gray(10, 8));
+                         Assert.Equal(0, gray(5, 8));
+                     });
+            // Horizontal blur and arbitrary blur at 0° leave a horizontal edge where it is, and sharp.
+            foreach (var algorithm in new[] { 0, 2 })
+                Filtered(g => { g.Clear(Color.Black); g.FillRectangle(Brushes.White, 0, 8, 16, 8); },
+                         EventActions.BlurEffect, Apply(algorithm), gray => { Assert.Equal(0, gray(5, 7)); Assert.InRange(gray(5, 8), 250, 255); });
+        }
     }
 }

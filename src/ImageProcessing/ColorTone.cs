@@ -262,8 +262,9 @@ namespace ZalnoFen.AstutePictureManager.ImageProcessing
             for (int i = 0; i < 256; i++)
                 probability[i] = (double)histogramLum[i] / (double)totalLum;
 
-            // The running sums start at index 2, so levels 0 and 1 are left out of both moments.
-            for (int i = 2; i < 256; i++)
+            // The running sums run over every level from 0.
+            zero_th_moment[0] = probability[0];
+            for (int i = 1; i < 256; i++)
             {
                 zero_th_moment[i] = zero_th_moment[i - 1];
                 first_moment[i] = first_moment[i - 1];
@@ -285,7 +286,9 @@ namespace ZalnoFen.AstutePictureManager.ImageProcessing
                 }
             }
 
-            return threshold;
+            // threshold is the last level of the dark class, and the lookup table whitens from the
+            // level it is given, so the bright class begins at the next level.
+            return threshold + 1;
         };
 
         #endregion

@@ -55,9 +55,8 @@ namespace ZalnoFen.AstutePictureManager.ImageProcessing
                     int yLast = mtInfo.Rectangle.Y + mtInfo.Rectangle.Height;
                     int xLast = mtInfo.Rectangle.X + mtInfo.Rectangle.Width;
                     double tmpBChannelValue = 0;
-                    // Window width 2*param[0]+1, so param[0] = 2 gives 5 by 5. The offset below is
-                    // fixed at -1, so the window begins one pixel up and left of the centre
-                    // whatever its size.
+                    // Window width 2*param[0]+1, so param[0] = 2 gives 5 by 5, centred on the
+                    // pixel.
                     double f_range = (param[0] * 2) + 1;
                     // The denominator 2*param[1]^2; with param[1] = 10 it is 200, so a channel
                     // difference of 10 gets weight e^-0.5, about 0.61.
@@ -69,7 +68,7 @@ namespace ZalnoFen.AstutePictureManager.ImageProcessing
 
                     for (int rangeY = 0; rangeY < (int)f_range; rangeY++)
                     {
-                        areaY = point[0] + rangeY - 1;
+                        areaY = point[0] + rangeY - param[0];
 
                         // Neighbours above or left of the image are clamped to the first row or
                         // column. Below or right they are clamped only when this rectangle ends at
@@ -88,7 +87,7 @@ namespace ZalnoFen.AstutePictureManager.ImageProcessing
 
                         for (int rangeX = 0; rangeX < (int)f_range; rangeX++)
                         {
-                            areaX = point[1] + rangeX - 1;
+                            areaX = point[1] + rangeX - param[0];
 
                             if (areaX < 0)
                             {

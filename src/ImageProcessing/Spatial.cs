@@ -66,15 +66,14 @@ namespace ZalnoFen.AstutePictureManager.ImageProcessing
                   for (int i = 0; i < m2; i++)    // 垂直
                   {
                       yStride = i * m2;
-                      // The "- 1" centres a 3x3 window on the pixel; for a 5x5 mask the window
-                      // runs from two rows above to one row below... more precisely from point-1
-                      // to point+3, so it is not centred on the pixel.
-                      yIndex = point[0] + i - 1;
+                      // The window is centred on the pixel: a 3x3 mask runs from point-1 to
+                      // point+1, a 5x5 mask from point-2 to point+2.
+                      yIndex = point[0] + i - m2 / 2;
                       if (yIndex < 0) { yIndex = 0; }
                       else if (yIndex >= rv && rv == pdInfo.BitmapSize.Height) { yIndex = rv - 1; }
                       for (int j = 0; j < m2; j++)    // 水平
                       {
-                          xIndex = point[1] + j - 1;
+                          xIndex = point[1] + j - m2 / 2;
                           if (xIndex < 0) { xIndex = 0; }
                           else if (xIndex >= rh && rh == pdInfo.BitmapSize.Width) { xIndex = rh - 1; }
                           // Each weight is divided by the last mask element before use, so the sum
@@ -252,12 +251,13 @@ namespace ZalnoFen.AstutePictureManager.ImageProcessing
 
                   byte[] value = new byte[3];
                   double toi = 0d;
+                  // Only the Laplacian has a second mask of all zeros.
+                  bool laplacian = Array.TrueForAll(mask[1], m => m == 0d);
                   for (int i = 0; i < 3; i++)
                   {
-                      // When the second response is zero, the first response is used as an
-                      // absolute value without dividing by mg; the Laplacian's second mask is all
-                      // zeros, so it always takes this path and param has no effect on it.
-                      toi = tmp[1][i] != 0d ? Math.Sqrt(Math.Pow(tmp[0][i], 2d) + Math.Pow(tmp[1][i], 2d)) / mg : Math.Abs(tmp[0][i]);
+                      // The Laplacian's response is used as an absolute value without dividing by
+                      // mg, so param has no effect on it.
+                      toi = !laplacian ? Math.Sqrt(Math.Pow(tmp[0][i], 2d) + Math.Pow(tmp[1][i], 2d)) / mg : Math.Abs(tmp[0][i]);
                       value[i] = (byte)(toi > 255d ? 255d : toi < 0d ? 0d : toi);
                   }
 
@@ -337,14 +337,14 @@ namespace ZalnoFen.AstutePictureManager.ImageProcessing
                   switch (bdType)
                   {
                       case BlurDirectionType.Horizontal:
-                          return new double[] { 1d, 1d, 1d
-                                              , 0d, 0d, 0d
+                          return new double[] { 0d, 0d, 0d
+                                              , 1d, 1d, 1d
                                               , 0d, 0d, 0d
                                               , 3d };
                       case BlurDirectionType.Vertical:
-                          return new double[] { 0d, 0d, 1d
-                                              , 0d, 0d, 1d
-                                              , 0d, 0d, 1d
+                          return new double[] { 0d, 1d, 0d
+                                              , 0d, 1d, 0d
+                                              , 0d, 1d, 0d
                                               , 3d };
                       default:
                           return new double[ 9 ];
@@ -400,8 +400,7 @@ namespace ZalnoFen.AstutePictureManager.ImageProcessing
                           // 線形補完を行っている。
                           d = LinearInterpolate(basicMat, mskSize, cosTheta * x + sinTheta * y + rcntr, -sinTheta * x + cosTheta * y + rcntr);
                           // The divisor is the sum of absolute weights, so the blur keeps average
-                          // brightness; for angle 0 and size 5 it is 4 + 3 = 7 plus the rounding
-                          // added by the interpolation.
+                          // brightness; for angle 0 and size 5 it is 4 + 3 = 7.
                           d2 += Math.Abs(d);
                           mskMat[m++] = d;
                       }
@@ -431,9 +430,9 @@ namespace ZalnoFen.AstutePictureManager.ImageProcessing
                   double k1 = p1 * (1 - tx) + p3 * tx;
                   double k2 = p2 * (1 - tx) + p4 * tx;
                   double k3 = k1 * (1 - ty) + k2 * ty;
-                  // 0.5 is added after interpolation and the value is clamped to 0-255, so cells
-                  // outside the streak get 0.5 rather than 0 and still add to the divisor.
-                  double k4 = k3 + 0.5;
+                  // The value is clamped to 0-255; cells outside the streak stay 0 and add
+                  // nothing to the divisor.
+                  double k4 = k3;
                   k4 = k4 > 255d ? 255d : k4 < 0d ? 0d : k4;
                   return k4;
               };
