@@ -24,15 +24,22 @@ namespace ZalnoFen.AstutePictureManager.Tests
                 app.Start();
                 app.Open("print.png");
                 string printer = null;
+                string[] place = null;
                 app.Answer(f =>
                 {
                     printer = (string)((ComboBox)TestApp.Find(f, "printerListComboBox")).SelectedItem;
+                    // 横 and then 縦.
+                    foreach (var handler in new[] { "landscapeCheckBox_Click", "portraitCheckBox_Click" })
+                        f.GetType().GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
                     TestApp.Click("printButton")(f);
+                    place = new[] { TestApp.Find(f, "leftPointTextBox").Text, TestApp.Find(f, "topPointTextBox").Text };
                 });
 
                 EventActions.PrintImageFile(app.Ctrl);
 
                 Assert.Equal("PDF", printer);
+                // Centred on an A4 portrait page of 827 x 1169 hundredths of an inch.
+                Assert.Equal(new[] { "213", "459" }, place);
                 Assert.True(TestApp.WaitFor(() => Directory.GetFiles(outDir, "*.pdf").Except(before).Any()));
                 System.Threading.Thread.Sleep(500);
                 var pdf = Encoding.ASCII.GetString(File.ReadAllBytes(Directory.GetFiles(outDir, "*.pdf").Except(before).Single()));

@@ -32,7 +32,8 @@ namespace ZalnoFen.AstutePictureManager.Tests
                 Assert.Equal(new[] { "デスクトップの壁紙に設定" }, app.Shown);
                 using (var key = Registry.CurrentUser.OpenSubKey("Control Panel\\Desktop"))
                 {
-                    Assert.Equal("Center", key.GetValue("TileWallpaper"));
+                    // Not tiled.
+                    Assert.Equal("0", key.GetValue("TileWallpaper"));
                     Assert.Equal("2", key.GetValue("Wallpaperstyle"));
                 }
                 Assert.Equal("wallpaper " + jpeg, TestApp.LastShellRequest());

@@ -69,7 +69,24 @@ namespace ZalnoFen.AstutePictureManager.Tests
                 Assert.Contains("content: 画像が開けません", report);
                 Assert.Contains("os: ", report);
                 Assert.Contains("fw: ", report);
+
+                // A second report in the same run arrives too.
+                app.Answer(Send("二回目"), TestApp.Press(DialogResult.OK));
+                EventActions.SendBugReport(app.Ctrl);
+                Assert.True(TestApp.WaitFor(() => File.ReadAllText(server.Reports).Contains("content: 二回目")));
+
+                // A failed connection check is shown in an error box.
+                File.WriteAllText(Path.Combine(server.Root, "report", "connection_check.txt"), string.Empty);
+                app.Answer(Send("三回目"), TestApp.Press(DialogResult.OK), TestApp.Press(DialogResult.OK));
+                EventActions.SendBugReport(app.Ctrl);
+                Assert.True(TestApp.WaitFor(() => app.Shown.Contains("Error :: IOException")));
             }
         }
+
+        private static System.Action<Form> Send(string text) => f =>
+        {
+            TestApp.Find(f, "bugInfoTextBox").Text = text;
+            TestApp.Click("sendButton")(f);
+        };
     }
 }

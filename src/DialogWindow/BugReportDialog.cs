@@ -221,6 +221,8 @@ namespace ZalnoFen.AstutePictureManager.DialogWindow
           // 送信先に送信する（送信したデータを受信することはできない）
           inputStream.Write(byteData, 0, byteData.Length);
         }
+        // 送信結果の応答を解放して、接続を次の要求に空ける
+        webRequest.GetResponse().Close();
 
         // TCP接続不可能の場合は即時処理をし、時間のかかる処理のみバックグラウンドで実行する。
         // C#の通信系ではメソッドの第二引数にオブジェクトを渡す場合は専用の状態オブジェクトを用意する
@@ -232,37 +234,52 @@ namespace ZalnoFen.AstutePictureManager.DialogWindow
           webRequest2.Credentials = Credential;
         }
         // This check runs asynchronously. The method returns true once the form data has been
-        // written, without waiting for this response. An exception thrown inside the callback
-        // happens on another thread, outside this try block.
+        // written, without waiting for this response. A failure inside the callback happens on
+        // another thread, outside this try block, and is shown there in the same way.
         webRequest2.BeginGetResponse(ar =>
         {
-          var request2 = (HttpWebRequest)ar.AsyncState;
-          using (var response2 = (HttpWebResponse)request2.EndGetResponse(ar))
+          try
           {
-            using (var streamReader = new StreamReader(response2.GetResponseStream(), enc))
+            var request2 = (HttpWebRequest)ar.AsyncState;
+            using (var response2 = (HttpWebResponse)request2.EndGetResponse(ar))
             {
-              if (streamReader.ReadToEnd().Equals(string.Empty))
+              using (var streamReader = new StreamReader(response2.GetResponseStream(), enc))
               {
-                throw new IOException();
+                if (streamReader.ReadToEnd().Equals(string.Empty))
+                {
+                  throw new IOException();
+                }
               }
             }
+          }
+          catch (Exception ex)
+          {
+            ShowPostError(ex);
           }
         }, webRequest2);
         return true;
       }
       catch (Exception ex)
       {
-        // PostBugReport runs on the worker thread, so the message box is marshalled to the UI
-        // thread. Invoke requires a window handle to exist.
-        if (IsHandleCreated)
-        {
-          Invoke((MethodInvoker)(() =>
-          {
-            MessageBox.Show(this, ex.Message, @"Error :: " + ex.GetType().Name, MessageBoxButtons.OK, MessageBoxIcon.Error);
-          }));
-        }
+        ShowPostError(ex);
       }
       return false;
+    }
+
+    /// <summary>
+    /// 送信の失敗をエラーメッセージで表示します。
+    /// </summary>
+    private void ShowPostError(Exception ex)
+    {
+      // PostBugReport runs on the worker thread, so the message box is marshalled to the UI
+      // thread. Invoke requires a window handle to exist.
+      if (IsHandleCreated)
+      {
+        Invoke((MethodInvoker)(() =>
+        {
+          MessageBox.Show(this, ex.Message, @"Error :: " + ex.GetType().Name, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }));
+      }
     }
 
     /// <summary>

@@ -358,7 +358,11 @@ namespace ZalnoFen.AstutePictureManager.DialogWindow {
             if(pageF.IsEmpty) {
                 pageF = e.PageBounds;
             }
-            System.Drawing.Rectangle pageR = this.printImage.DefaultPageSettings.Bounds;
+            // The page's own size, turned with its orientation (under Mono, PageSettings.Bounds is
+            // the area inside the margins, and the page area above is never turned).
+            System.Drawing.Printing.PaperSize paper = this.printImage.DefaultPageSettings.PaperSize;
+            System.Drawing.Rectangle pageR = this.printImage.DefaultPageSettings.Landscape ?
+                new System.Drawing.Rectangle(0 , 0 , paper.Height , paper.Width) : new System.Drawing.Rectangle(0 , 0 , paper.Width , paper.Height);
 
             if(this.landscapePreview) {
                 int nowWidth = (int) System.Math.Round(pageF.Width , System.MidpointRounding.AwayFromZero);

@@ -516,7 +516,7 @@ namespace ZalnoFen.AstutePictureManager.Alpha.AnonymousMethod
                                 if (key != null)
                                 {
                                     key.SetValue(
-                                        "TileWallpaper", Utility.WallpaperLocation.Center.ToString());
+                                        "TileWallpaper", ((int)Utility.WallpaperLocation.Center).ToString());
 
                                     Size imageSize = ctrlOp.ImageProperty.ImageSize;
                                     Rectangle screenBounds = Screen.PrimaryScreen.Bounds;
