@@ -12,11 +12,12 @@ namespace ZalnoFen.AstutePictureManager.Tests
         private static TestApp Open(Action<Graphics> draw) => TestApp.Opened(16, 16, draw);
 
         /// <summary>Picks a filter and an algorithm in ImageProcessingDialog and presses OK.</summary>
-        private static Action<Form> Apply(int algorithm = 0, int? value = null) => f =>
+        private static Action<Form> Apply(int algorithm = 0, int? value = null, int? second = null) => f =>
         {
             var algorithms = (ComboBox)TestApp.Find(f, "algorithmComboBox");
             if (algorithms.Items.Count > 0) algorithms.SelectedIndex = algorithm;
             if (value.HasValue) ((TrackBar)TestApp.Find(f, "fParamTrackBar")).Value = value.Value;
+            if (second.HasValue) ((TrackBar)TestApp.Find(f, "sParamTrackBar")).Value = second.Value;
             TestApp.Click("acceptButton")(f);
         };
 
@@ -128,6 +129,13 @@ namespace ZalnoFen.AstutePictureManager.Tests
             foreach (var algorithm in new[] { 0, 2 })
                 Filtered(g => { g.Clear(Color.Black); g.FillRectangle(Brushes.White, 0, 8, 16, 8); },
                          EventActions.BlurEffect, Apply(algorithm), gray => { Assert.Equal(0, gray(5, 7)); Assert.InRange(gray(5, 8), 250, 255); });
+            // Arbitrary blur at 45° spreads one bright pixel alike to both ends of its streak.
+            Filtered(g => { g.Clear(Color.Black); g.FillRectangle(Brushes.White, 8, 8, 1, 1); },
+                     EventActions.BlurEffect, Apply(2, null, 45), gray =>
+                     {
+                         Assert.InRange(gray(6, 6), 1, 255);
+                         Assert.Equal(gray(6, 6), gray(10, 10));
+                     });
         }
     }
 }

@@ -416,7 +416,7 @@ namespace ZalnoFen.AstutePictureManager.ImageProcessing
         private static Func<double[], int, double, double, double> LinearInterpolate
             = (mat, mSize, fx, fy) =>
               {
-                  int x = (int)fx, y = (int)fy;
+                  int x = (int)Math.Floor(fx), y = (int)Math.Floor(fy);
                   double tx = fx - x;
                   double ty = fy - y;
 
