@@ -1385,8 +1385,8 @@ namespace ZalnoFen.AstutePictureManager.Alpha
 				{
 					// Each pattern is queried separately, so a failure for one extension skips
 					// only that one. Overlapping patterns, such as *.jpe also matching *.jpeg on
-					// Windows, can list the same file twice.
-					files.AddRange(Directory.GetFiles(folderPath, ext[i], SearchOption.TopDirectoryOnly));
+					// Windows, find a file already listed, which is not added again.
+					files.AddRange(Array.FindAll(Directory.GetFiles(folderPath, ext[i], SearchOption.TopDirectoryOnly), path => !files.Contains(path)));
 				}
 				catch
 				{

@@ -1166,7 +1166,10 @@ namespace ZalnoFen.AstutePictureManager.Alpha {
             // The picture is repainted first to erase the previous rectangle. The new one is drawn
             // directly on screen and does not survive the next paint.
             this.pictureBox.Refresh();
-            this.pictureBox.CreateGraphics().DrawRectangle(new Pen(Color.Black, 1.0F), this.ctrlOp.SelectedRectangle);
+            using (Graphics graphics = this.pictureBox.CreateGraphics())
+            using (Pen pen = new Pen(Color.Black, 1.0F)) {
+                graphics.DrawRectangle(pen, this.ctrlOp.SelectedRectangle);
+            }
 
             // Only a rectangle with a non-zero width and height counts as a selection; a plain
             // click leaves it false.

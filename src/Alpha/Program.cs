@@ -59,6 +59,9 @@ static class Program
             // Blocks until the main window closes. The mutex stays owned for this whole time,
             // which keeps later launches on the else branch.
             Application.Run(ctrl.MainWindow); // Application.MainFormで伝えず（Element Bindings）、MainWindowのインスタンスを引数でふる。
+            // The owner releases the mutex, so a copy that still holds a handle to it does not
+            // leave it abandoned for the next launch.
+            mutex.ReleaseMutex();
         }
         else // 二重起動された
         {

@@ -160,7 +160,8 @@ namespace ZalnoFen.AstutePictureManager.Alpha.AnonymousMethod
                 // dialog as suggested values for the new file.
                 if (Clipboard.ContainsImage())
                 {
-                    using (image = new Bitmap(Clipboard.GetImage()))
+                    using (Image clipboardImage = Clipboard.GetImage())
+                    using (image = new Bitmap(clipboardImage))
                     {
                         dialog.ImageWidth = image.Width;
                         dialog.ImageHeight = image.Height;
