@@ -149,7 +149,7 @@ namespace ZalnoFen.AstutePictureManager.ImageProcessing
                 using (var graphic = Graphics.FromImage(canvas))
                 {
                     graphic.DrawImage(srcBmp, new Rectangle(default(Point), property.ImageSize));
-                    graphic.FillRectangle(new SolidBrush(Color.White), rect);
+                    graphic.FillRectangle(Brushes.White, rect);
                     srcBmp.Dispose();
                     srcBmp = new Bitmap(canvas);
                     srcBmp.SetResolution((float)property.Resolution, (float)property.Resolution);
