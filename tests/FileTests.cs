@@ -39,6 +39,21 @@ namespace ZalnoFen.AstutePictureManager.Tests
                 Assert.Equal("ERROR :: 名前の未入力", app.Shown[3]);
                 Assert.True(open);
                 Assert.Equal(2, Directory.GetFileSystemEntries(app.Pictures).Length);
+
+                // Pasted letters leave the resolution as it was; a new resolution shows the
+                // size in inches again.
+                string inches = null;
+                app.Answer(f =>
+                {
+                    ((ComboBox)TestApp.Find(f, "pixelUnitsComboBox")).SelectedIndex = 1;   // inch
+                    TestApp.Find(f, "resolutionTextBox").Text = "abc";
+                    TestApp.Find(f, "resolutionTextBox").Text = "144";
+                    inches = TestApp.Find(f, "widthTextBox").Text;
+                    TestApp.Name("inch")(f);
+                });
+                EventActions.CreateObject(app.Ctrl);
+                Assert.Equal(512 / 144.0, double.Parse(inches), 3);
+                using (var bmp = new Bitmap(Path.Combine(app.Pictures, "inch.jpg"))) Assert.Equal(new Size(512, 512), bmp.Size);
             }
         }
 

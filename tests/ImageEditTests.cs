@@ -48,13 +48,18 @@ namespace ZalnoFen.AstutePictureManager.Tests
         {
             using (var app = OpenHalves())
             {
+                bool letterTaken = true;
                 app.Answer(f =>
                 {
+                    // A document box takes no letter, whatever it holds.
+                    TestApp.Find(f, "docWidthTextBox").Text = "20";
+                    letterTaken = !TestApp.KeyPress(TestApp.Find(f, "docWidthTextBox"), 'a');
                     TestApp.Find(f, "pixelWidthTextBox").Text = "40";
                     f.ValidateChildren();
                     TestApp.Click("acceptButton")(f);
                 });
                 EventActions.RescalePixels(app.Ctrl);
+                Assert.False(letterTaken);
                 Assert.Equal(new Size(40, 20), app.Ctrl.ImagePixelData.Size);
                 Assert.Equal(Argb(Color.Blue), Argb(app.Pixel(35, 10)));
 
@@ -72,6 +77,17 @@ namespace ZalnoFen.AstutePictureManager.Tests
                 Assert.Equal(Argb(Color.Blue), Argb(app.Pixel(47, 10)));
                 // ホワイト, the first margin colour, is white.
                 Assert.Equal(Argb(Color.White), Argb(app.Pixel(2, 10)));
+
+                // One inch is as many pixels as the picture's resolution.
+                app.Answer(f =>
+                {
+                    ((ComboBox)TestApp.Find(f, "unitsComboBox")).SelectedIndex = 2;   // inch
+                    TestApp.Find(f, "newWidthTextBox").Text = "1";
+                    f.ValidateChildren();
+                    TestApp.Click("acceptButton")(f);
+                });
+                EventActions.ResizeCanvas(app.Ctrl);
+                Assert.Equal(new Size((int)app.Ctrl.ImageProperty.Resolution, 20), app.Ctrl.ImagePixelData.Size);
             }
         }
 

@@ -25,8 +25,17 @@ namespace ZalnoFen.AstutePictureManager.Tests
                 app.Open("print.png");
                 string printer = null;
                 string[] place = null;
+                string[] size = null;
                 app.Answer(f =>
                 {
+                    // A rate too large to read is the largest rate, four times this picture.
+                    var autoSize = (CheckBox)TestApp.Find(f, "autoSizeCheckBox");
+                    autoSize.Checked = false;
+                    var rate = (TextBox)TestApp.Find(f, "viewRateTextBox");
+                    rate.Text = "99999999999";
+                    rate.Modified = true;
+                    size = new[] { rate.Text, TestApp.Find(f, "widthTextBox").Text };
+                    autoSize.Checked = true;
                     printer = (string)((ComboBox)TestApp.Find(f, "printerListComboBox")).SelectedItem;
                     // 横 and then 縦.
                     foreach (var handler in new[] { "landscapeCheckBox_Click", "portraitCheckBox_Click" })
@@ -38,6 +47,7 @@ namespace ZalnoFen.AstutePictureManager.Tests
                 EventActions.PrintImageFile(app.Ctrl);
 
                 Assert.Equal("PDF", printer);
+                Assert.Equal(new[] { "400", "1600" }, size);
                 // Centred on an A4 portrait page of 827 x 1169 hundredths of an inch.
                 Assert.Equal(new[] { "213", "459" }, place);
                 Assert.True(TestApp.WaitFor(() => Directory.GetFiles(outDir, "*.pdf").Except(before).Any()));

@@ -166,6 +166,14 @@ namespace ZalnoFen.AstutePictureManager.Tests
             return condition();
         }
 
+        /// <summary>Raises a key's character on a control, as typing it does; true when the control refuses it.</summary>
+        public static bool KeyPress(Control control, char key)
+        {
+            var e = new KeyPressEventArgs(key);
+            typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(control, new object[] { e });
+            return e.Handled;
+        }
+
         public static Action<Form> Click(string button) => f => ((Button)Find(f, button)).PerformClick();
 
         public static Control Find(Form form, string name) => form.Controls.Find(name, true).Single();

@@ -36,6 +36,7 @@ namespace ZalnoFen.AstutePictureManager.Tests
             using (var app = new TestApp().Start())
             {
                 var other = Directory.CreateDirectory(Path.Combine(app.Root, "other")).FullName;
+                string port = null;
                 app.Answer(f =>
                 {
                     ((RadioButton)TestApp.Find(f, "bootOptionPrevious")).PerformClick();
@@ -43,12 +44,23 @@ namespace ZalnoFen.AstutePictureManager.Tests
                     TestApp.Find(f, "proxyAddress").Text = "127.0.0.1";
                     TestApp.Find(f, "proxyPort").Text = "8080";
                     ((ComboBox)TestApp.Find(f, "loadOptionInterpolate")).SelectedIndex = 2;
+                    ((RadioButton)TestApp.Find(f, "homeOptionDesignate")).PerformClick();
+                    TestApp.Find(f, "homeOptionFilePath").Text = other;
                     f.ValidateChildren();
+                    // A port too large to read brings back the last one.
+                    TestApp.Find(f, "proxyPort").Text = "99999999999";
+                    f.ValidateChildren();
+                    port = TestApp.Find(f, "proxyPort").Text;
+                    // Back from My Pictures, the folder shown is the home folder again.
+                    ((RadioButton)TestApp.Find(f, "homeOptionMyPicture")).PerformClick();
+                    ((RadioButton)TestApp.Find(f, "homeOptionDesignate")).PerformClick();
                     TestApp.Click("acceptButton")(f);
                 });
                 EventActions.SetAppliOptions(app.Ctrl);
                 Assert.Equal(Utility.ProxyMode.Manual, app.Ctrl.ProxyConnectionMode);
                 Assert.Equal(8080, app.Ctrl.ProxyServerPort);
+                Assert.Equal("8080", port);
+                Assert.Equal(other + Path.DirectorySeparatorChar, app.Ctrl.DefaultHomeDirectory);
                 Assert.False(app.Ctrl.IsLoadHomeDirectoryWhenStart);
 
                 app.Ctrl.LoadFolderContents(other, true);

@@ -727,9 +727,11 @@ public sealed class EditNameDialog : Form
     private void resolutionTextBox_Validating(object sender, System.ComponentModel.CancelEventArgs e)
     {
         TextBox textBox = (TextBox)sender;
-        // The key filter allows only digits in this box, so non-empty text normally parses. Three
+        // Text that does not parse, such as pasted letters, counts as 0 and is refused. Three
         // decimals match the 9999.999 upper limit.
-        double resolution = textBox.Text.Equals(string.Empty) ? 0 : Math.Round(double.Parse(textBox.Text), 3);
+        double resolution = !textBox.Text.Equals(string.Empty) && double.TryParse(textBox.Text, out double parsed)
+            ? Math.Round(parsed, 3)
+            : 0;
 
         if (textBox.Text.Equals(string.Empty) || !(resolution >= 1) || !(resolution <= 9999.999))
         {
@@ -747,19 +749,26 @@ public sealed class EditNameDialog : Form
     /// </summary>
     private void resolutionTextBox_TextChanged(object sender, EventArgs e)
     {
-        // Empty text becomes "0", which gives a ratio of 0, so the stored resolution is kept while
-        // the box is cleared.
-        double resolution = double.Parse(ParseStringSize(resolutionTextBox.Text));
+        // Empty text becomes "0", and text that does not parse is read as 0. Either gives a ratio
+        // of 0, so the stored resolution is kept while the box is cleared.
+        double.TryParse(ParseStringSize(resolutionTextBox.Text), out double resolution);
         double ratio = resolution / _resolution;
 
         // Detached because ImageResolution writes the text box again, which would re-enter this
         // handler.
         resolutionTextBox.TextChanged -= new EventHandler(this.resolutionTextBox_TextChanged);
         // Stored pixel sizes are left as they are. A new resolution only changes how inch, cm and
-        // mm values are derived.
-        if (ratio > 0 && ratio != 1)
+        // mm values are derived, so the width and height are shown again. A value above the
+        // 9999.999 limit is not stored, so that leaving the box brings back the last valid one.
+        if (ratio > 0 && ratio != 1 && resolution <= 9999.999)
         {
             ImageResolution = resolution;
+            widthTextBox.TextChanged -= new EventHandler(this.TextBoxContentsChanged);
+            heightTextBox.TextChanged -= new EventHandler(this.TextBoxContentsChanged);
+            ImageWidth = _pxlWidth;
+            ImageHeight = _pxlHeight;
+            widthTextBox.TextChanged += new EventHandler(this.TextBoxContentsChanged);
+            heightTextBox.TextChanged += new EventHandler(this.TextBoxContentsChanged);
         }
         resolutionTextBox.TextChanged += new EventHandler(this.resolutionTextBox_TextChanged);
     }

@@ -689,9 +689,12 @@ namespace ZalnoFen.AstutePictureManager.DialogWindow {
                 radioButton.Checked = true;
                 this.IsMyPictureHomeDirectory = this.homeOptionMyPicture.Checked;
                 // Picking the My Pictures option resets the path to that folder. Picking the other
-                // option keeps the last path, so the text box still shows it.
+                // option takes the path that the text box still shows.
                 if (this.IsMyPictureHomeDirectory) {
                     this.HomeDirectoryPath = Utility.ModifyPath(Environment.SpecialFolder.MyPictures);
+                }
+                else {
+                    this.HomeDirectoryPath = Utility.ModifyPath(this.homeOptionFilePath.Text);
                 }
                 this.homeOptionFilePath.Enabled = this.homeOptionDesignate.Checked;
                 this.homeOptionSearchDirectory.Enabled = this.homeOptionDesignate.Checked;
@@ -785,6 +788,8 @@ namespace ZalnoFen.AstutePictureManager.DialogWindow {
                 this.homeOptionFilePath.Text = Utility.ModifyPath(dialog.SelectedPath);
                 this.HomeDirectoryPath = Utility.ModifyPath(dialog.SelectedPath);
             }
+
+            dialog.Dispose();
         }
 
         /// <summary>
@@ -840,9 +845,14 @@ namespace ZalnoFen.AstutePictureManager.DialogWindow {
                 }
 
                 if (textBox.Name.Equals(this.proxyPort.Name)) {
-                    // The key filter and the disabled shortcuts mean this box normally holds only
-                    // digits when it is parsed.
-                    this.ProxyServerPort = int.Parse(textBox.Text);
+                    // The key filter and the disabled shortcuts mean this box holds only digits. A
+                    // number too large to read is refused, and the box shows the previous port again.
+                    if (int.TryParse(textBox.Text, out int port)) {
+                        this.ProxyServerPort = port;
+                    }
+                    else {
+                        textBox.Text = string.Format("{0}", this.ProxyServerPort);
+                    }
                 }
                 
                 if (textBox.Name.Equals(this.proxyUserName.Name)) {

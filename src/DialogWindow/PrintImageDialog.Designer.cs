@@ -118,8 +118,8 @@ namespace ZalnoFen.AstutePictureManager.DialogWindow {
         private void printerListComboBox_SelectedIndexChanged(object sender , System.EventArgs e) {
             this.printImage.PrinterSettings.PrinterName = this.printerListComboBox.SelectedItem.ToString();
 
-            // 印刷するページの向きの設定
-            this.SetLandScapePortrait(false , false);
+            // 印刷するページの向きの設定（選択中の向きを引き継ぐ）
+            this.SetLandScapePortrait(this.landscapeCheckBox.Checked , this.landscapePreview);
         }
 
         private void NumOfCopiesNumUpDown_ValueChanged(object sender , System.EventArgs e) {
@@ -148,6 +148,8 @@ namespace ZalnoFen.AstutePictureManager.DialogWindow {
             if( System.Windows.Forms.DialogResult.OK.Equals(pageSetupDialog.ShowDialog()) ) {
                 this.SetLandScapePortrait(pageSetupDialog.PageSettings.Landscape , false);
             }
+
+            pageSetupDialog.Dispose();
         }
 
         private void centerViewCheckBox_CheckedChanged(object sender , System.EventArgs e) {
@@ -265,7 +267,8 @@ namespace ZalnoFen.AstutePictureManager.DialogWindow {
                 this.heightTextBox.TextChanged -= new System.EventHandler(this.TextBoxSynchronizeChanged);
                 this.viewRateTextBox.ModifiedChanged -= new System.EventHandler(this.viewRateTextBox_ModifiedChanged);
 
-                double viewRate = (double) int.Parse(this.ParseStringSize(this.viewRateTextBox.Text)) / 100;
+                // 整数に収まらない値は最大値として扱う
+                double viewRate = (double) ( int.TryParse(this.ParseStringSize(this.viewRateTextBox.Text) , out int rate) ? rate : int.MaxValue ) / 100;
                 if(viewRate > 0) {
                     if(viewRate > this.maximumRate) {
                         viewRate = this.maximumRate;
@@ -299,7 +302,8 @@ namespace ZalnoFen.AstutePictureManager.DialogWindow {
             // テキストBoxの文字列が変更があった場合、プレビュー画面を替える。
             if(((System.Windows.Forms.TextBox) sender).Enabled) {
                 System.Windows.Forms.TextBox tb = (System.Windows.Forms.TextBox) sender;
-                int activeSize = int.Parse(this.ParseStringSize(tb.Text));
+                // 整数に収まらない値は最大値として扱う
+                int activeSize = int.TryParse(this.ParseStringSize(tb.Text) , out int size) ? size : int.MaxValue;
                 double activeRate = 0;
 
                 this.widthTextBox.TextChanged -= new System.EventHandler(this.TextBoxSynchronizeChanged);

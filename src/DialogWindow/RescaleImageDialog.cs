@@ -204,7 +204,7 @@ namespace ZalnoFen.AstutePictureManager.DialogWindow
 				}
 				else if( targetTextBox.Name.Equals( docWidthTextBox.Name ) || targetTextBox.Name.Equals( docHeightTextBox.Name ) )
 				{
-					if( targetTextBox.Text.Contains( '.' ) )
+					if( e.KeyChar != '.' || targetTextBox.Text.Contains( '.' ) )
 					{
 						e.Handled = true;
 					}

@@ -311,12 +311,11 @@ namespace ZalnoFen.AstutePictureManager.DialogWindow
             // 入力値によって縮小拡張指定値に格納する値を自動調整
             if (textBox.Name.Equals(newWidthTextBox.Name))
             {
-                // The typed value is compared with the value the box showed (the stored inches in
-                // the current unit, rounded to two places), and the stored inches are scaled by
-                // that ratio. For example, 2 in shown as 50.8 mm, typed as 101.6, gives a ratio of
-                // 2 and stores 4 in. In percent mode the ratio is the value / 100 applied to the
+                // The typed value is compared with the stored inches in the current unit, and the
+                // stored inches are scaled by that ratio. For example, 2 in shown as 50.8 mm, typed
+                // as 101.6, gives a ratio of 2 and stores 4 in. In percent mode the ratio is the value / 100 applied to the
                 // original size, so 150 stores 1.5 × inchWidth.
-                changeRatio = textBoxValue / (CanvasSizeType.Percent.Equals(canvasSizeType) ? 100 : Math.Round(_cvsWidth * changeUnit, 2));
+                changeRatio = textBoxValue / (CanvasSizeType.Percent.Equals(canvasSizeType) ? 100 : _cvsWidth * changeUnit);
                 // A ratio of zero leaves the stored size unchanged. This happens when the box is
                 // empty, holds only "-", or cannot be parsed, since each of these becomes 0.
                 if (changeRatio > 0)
@@ -328,7 +327,7 @@ namespace ZalnoFen.AstutePictureManager.DialogWindow
             {
                 // Same rule as for the width, measured against the stored height and the original
                 // height.
-                changeRatio = textBoxValue / (CanvasSizeType.Percent.Equals(canvasSizeType) ? 100 : Math.Round(_cvsHeight * changeUnit, 2));
+                changeRatio = textBoxValue / (CanvasSizeType.Percent.Equals(canvasSizeType) ? 100 : _cvsHeight * changeUnit);
                 if (changeRatio > 0)
                 {
                     _cvsHeight = (CanvasSizeType.Percent.Equals(canvasSizeType) ? inchHeight : _cvsHeight) * changeRatio;
@@ -349,9 +348,9 @@ namespace ZalnoFen.AstutePictureManager.DialogWindow
 
             var textBox = (TextBox)sender; //TextBoxコントロール
 
-            // Only an exactly empty box or "0" is rejected here. The box is refilled from the
-            // stored size, so nothing the user typed is kept.
-            if (textBox.Text.Equals(string.Empty) || textBox.Text.Equals("0"))
+            // An empty box, a lone period or any zero value is rejected here. The box is refilled
+            // from the stored size, so nothing the user typed is kept.
+            if (!double.TryParse(textBox.Text, out double value) || !(value > 0))
             {
                 //不正入力値の案内メッセージウインドウ表示
                 MessageBox.Show(string.Format("入力値が無効です。1以上の{0}を入力してください。{1}以前に入力された値に置き換えます。", CanvasSizeType.Pixel.Equals(canvasSizeType) ? "整数値" : "実数値", Environment.NewLine), "ERROR :: 無効な値の入力", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -546,12 +545,17 @@ namespace ZalnoFen.AstutePictureManager.DialogWindow
                 {
                     //色選択ダイアログは「Gray/#808080」を初期色として詳細指定を開いた状態で表示する
                     var colorDialog = new ColorDialog { Color = Color.Gray, AllowFullOpen = true, FullOpen = true };
-                    // If the colour dialog is cancelled, the preview keeps its previous colour,
-                    // and that colour is still saved below as the fill colour.
+                    // If the colour dialog is cancelled, the previous row is chosen again, so that
+                    // choosing "その他..." once more opens the dialog.
                     if (colorDialog.ShowDialog().Equals(DialogResult.OK))
                     {
                         //選択された色をプレビューへ表示
                         previewColorPictureBox.BackColor = colorDialog.Color;
+                    }
+                    else
+                    {
+                        colorComboBox.SelectedIndex = colorIndex;
+                        return;
                     }
                 }
                 else
