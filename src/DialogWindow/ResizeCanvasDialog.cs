@@ -313,8 +313,8 @@ namespace ZalnoFen.AstutePictureManager.DialogWindow
             {
                 // The typed value is compared with the stored inches in the current unit, and the
                 // stored inches are scaled by that ratio. For example, 2 in shown as 50.8 mm, typed
-                // as 101.6, gives a ratio of 2 and stores 4 in. In percent mode the ratio is the value / 100 applied to the
-                // original size, so 150 stores 1.5 × inchWidth.
+                // as 101.6, gives a ratio of 2 and stores 4 in. In percent mode the ratio is the
+                // value / 100 applied to the original size, so 150 stores 1.5 × inchWidth.
                 changeRatio = textBoxValue / (CanvasSizeType.Percent.Equals(canvasSizeType) ? 100 : _cvsWidth * changeUnit);
                 // A ratio of zero leaves the stored size unchanged. This happens when the box is
                 // empty, holds only "-", or cannot be parsed, since each of these becomes 0.
