@@ -347,32 +347,25 @@ namespace ZalnoFen.AstutePictureManager.Alpha {
             this.keyEventMap[Keys.Delete] = EventActions.AreaDelete;
             this.keyEventMap[Keys.Alt | Keys.Control | Keys.I] = EventActions.RescalePixels;
             this.keyEventMap[Keys.Alt | Keys.Control | Keys.C] = EventActions.ResizeCanvas;
-            // These entries are written as combined Keys flag values rather than single named
-            // keys. Each sum must equal exactly the KeyData that HandleKeyEvent receives, so
-            // change the whole expression or none of it.
-            this.keyEventMap[Keys.Control | Keys.F17 | Keys.Space | Keys.ShiftKey | Keys.Back |
-                              Keys.MButton | Keys.RButton] = EventActions.RightRotate;
-            this.keyEventMap[Keys.Control | Keys.F17 | Keys.Space | Keys.ShiftKey | Keys.Back |
-                              Keys.MButton] = EventActions.LeftRotate;
+            this.keyEventMap[Keys.Control | Keys.OemPeriod] = EventActions.RightRotate;
+            this.keyEventMap[Keys.Control | Keys.Oemcomma] = EventActions.LeftRotate;
             this.keyEventMap[Keys.Shift | Keys.Control | Keys.R] = EventActions.ResetRotate;
             this.keyEventMap[Keys.Shift | Keys.Control | Keys.H] = EventActions.HorizontalFlip;
             this.keyEventMap[Keys.Shift | Keys.Control | Keys.V] = EventActions.VerticalFlip;
 
-            this.keyEventMap[Keys.Alt | Keys.Space | Keys.MButton | Keys.LButton] = EventActions.PreviousNavigate;
-            this.keyEventMap[Keys.Alt | Keys.Space | Keys.MButton | Keys.RButton | Keys.LButton] = EventActions.ForwordNavigate;
-            this.keyEventMap[Keys.Alt | Keys.Space | Keys.MButton] = EventActions.LoadHomeDirectory;
+            this.keyEventMap[Keys.Alt | Keys.Left] = EventActions.PreviousNavigate;
+            this.keyEventMap[Keys.Alt | Keys.Right] = EventActions.ForwordNavigate;
+            this.keyEventMap[Keys.Alt | Keys.Home] = EventActions.LoadHomeDirectory;
             this.keyEventMap[Keys.F5] = EventActions.ReloadWorkingDirectory;
-            this.keyEventMap[Keys.Alt | Keys.Space | Keys.MButton | Keys.RButton] = EventActions.LoadParentFolder;
+            this.keyEventMap[Keys.Alt | Keys.Up] = EventActions.LoadParentFolder;
 
-            this.keyEventMap[Keys.Control | Keys.Space | Keys.MButton | Keys.LButton] = EventActions.ViewBackImageFile;
-            this.keyEventMap[Keys.Control | Keys.Space | Keys.MButton | Keys.RButton | Keys.LButton] = EventActions.ViewNextImageFile;
+            this.keyEventMap[Keys.Control | Keys.Left] = EventActions.ViewBackImageFile;
+            this.keyEventMap[Keys.Control | Keys.Right] = EventActions.ViewNextImageFile;
 
-            this.keyEventMap[Keys.Control | Keys.F17 | Keys.Space | Keys.ShiftKey | Keys.Back |
-                              Keys.LButton | Keys.RButton] = EventActions.ZoomInImage;
-            this.keyEventMap[Keys.Control | Keys.F17 | Keys.Space | Keys.ShiftKey | Keys.Back |
-                              Keys.MButton | Keys.LButton] = EventActions.ZoomOutImage;
-            this.keyEventMap[Keys.Control | Keys.ShiftKey | Keys.Space] = EventActions.ZoomFitWindow;
-            this.keyEventMap[Keys.Control | Keys.ShiftKey | Keys.Space | Keys.LButton] = EventActions.ZoomResetImage;
+            this.keyEventMap[Keys.Control | Keys.Oemplus] = EventActions.ZoomInImage;
+            this.keyEventMap[Keys.Control | Keys.OemMinus] = EventActions.ZoomOutImage;
+            this.keyEventMap[Keys.Control | Keys.D0] = EventActions.ZoomFitWindow;
+            this.keyEventMap[Keys.Control | Keys.D1] = EventActions.ZoomResetImage;
 
             // Only keys reaching the file list's KeyDown are looked up here; no other control is
             // wired to HandleKeyEvent.
@@ -939,12 +932,12 @@ namespace ZalnoFen.AstutePictureManager.Alpha {
             // A shortcut runs at most once, and only when a menu item sharing its action is
             // enabled. When no such item is enabled, paste also runs if the clipboard holds an image.
             if (this.keyEventMap.TryGetValue(e.KeyData, out act)) {
-                foreach (KeyValuePair<ToolStripMenuItem, Action<ControlOperator>> kppair in this.menuEventMap) {
-                    if (kppair.Value.Equals(act) && kppair.Key.Enabled) {
+                foreach (KeyValuePair<ToolStripMenuItem, Action<ControlOperator>> menuPair in this.menuEventMap) {
+                    if (menuPair.Value.Equals(act) && menuPair.Key.Enabled) {
                         act(this.ctrlOp);
                         break;
                     }
-                    else if (kppair.Value.Equals(act) && act.Equals(EventActions.DataPaste) && Clipboard.ContainsImage()) {
+                    else if (menuPair.Value.Equals(act) && act.Equals(EventActions.DataPaste) && Clipboard.ContainsImage()) {
                         act(this.ctrlOp);
                         break;
                     }
