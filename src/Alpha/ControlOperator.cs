@@ -54,12 +54,12 @@ namespace ZalnoFen.AstutePictureManager.Alpha
 		/// <summary>
 		/// 作業フォルダ閲覧履歴情報を読み書きします。
 		/// </summary>
-		public ZalnoFen.AstutePictureManager.Collections.NavigatedRecentLineStack Navigated = new ZalnoFen.AstutePictureManager.Collections.NavigatedRecentLineStack();
+		public Collections.NavigatedRecentLineStack Navigated = new Collections.NavigatedRecentLineStack();
 
 		/// <summary>
 		/// 画像処理/編集履歴情報を読み書きします。
 		/// </summary>
-		public ZalnoFen.AstutePictureManager.Collections.EditLogLineStack EditLog = new ZalnoFen.AstutePictureManager.Collections.EditLogLineStack();
+		public Collections.EditLogLineStack EditLog = new Collections.EditLogLineStack();
 
 		/// <summary>
 		/// 作業フォルダパスを読み出します。
@@ -1459,11 +1459,9 @@ namespace ZalnoFen.AstutePictureManager.Alpha
 		{
 			try
 			{
-				var getFullPathRootName = Path.GetPathRoot(folderPath);
-
 				// ModifyPath is applied so trailing-separator differences do not hide a root. For
 				// example, a path equal to its own root reports no parent.
-				return !getFullPathRootName.Equals(Utility.ModifyPath(folderPath));
+				return !Path.GetPathRoot(folderPath).Equals(Utility.ModifyPath(folderPath));
 			}
 			catch
 			{
@@ -2254,12 +2252,12 @@ namespace ZalnoFen.AstutePictureManager.Alpha
 
 							// 再サンプリング指定ダイアログで入力した拡大または縮小のサイズと分解能を
 							// メインウィンドウに開かれている画像の情報に適用する
-							var rect = new Size(width: (int)Math.Round(rid.PixelWidth, 0), height: (int)Math.Round(rid.PixelHeight, 0));
+							var newSize = new Size(width: (int)Math.Round(rid.PixelWidth, 0), height: (int)Math.Round(rid.PixelHeight, 0));
 							this.ImageProperty.Interpolation = rid.ImageInterpolationMode;
 							this.ImageProperty.Resolution = rid.Resolution;
 
 							// 再サンプリング指定ダイアログで指定された値に基づき、更新対象の画像をリサイズする
-							ImageProcessing.Basic.Rescale(ref ImagePixelData, ImageProperty, rect);
+							ImageProcessing.Basic.Rescale(ref ImagePixelData, ImageProperty, newSize);
 
 							return true;
 						}
@@ -2347,7 +2345,7 @@ namespace ZalnoFen.AstutePictureManager.Alpha
 				try
 				{
 					/* 編集ログにピクセルデータを編集前のデータを格納する */
-					if (!((ZalnoFen.AstutePictureManager.ImageProcessing.SelectedAreaEditType.Copy).Equals(saeType)))
+					if (!ImageProcessing.SelectedAreaEditType.Copy.Equals(saeType))
 					{
 						var bmpInfo = new Utility.PixelDataInfo(this.ImageProperty);
 						AddToEditLog(ref bmpInfo);

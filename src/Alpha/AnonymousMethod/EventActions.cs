@@ -442,8 +442,7 @@ namespace ZalnoFen.AstutePictureManager.Alpha.AnonymousMethod
 
                             //JPEGエンコーダに対応するImageCodecInfoを検索する
                             ImageCodecInfo imci = null;
-                            ImageCodecInfo[] eInfos = ImageCodecInfo.GetImageEncoders();
-                            foreach (ImageCodecInfo ici in eInfos)
+                            foreach (ImageCodecInfo ici in ImageCodecInfo.GetImageEncoders())
                             {
                                 if ("image/jpeg".Equals(ici.MimeType))
                                 {
@@ -541,9 +540,9 @@ namespace ZalnoFen.AstutePictureManager.Alpha.AnonymousMethod
                             }
 
                             Utility.SystemParametersInfo(
-                                20, 0,
+                                Utility.SPI_SETDESKWALLPAPER, 0,
                                 ctrlOp.ImageProperty.FilePath,
-                                3);
+                                Utility.SPIF_UPDATEINIFILE | Utility.SPIF_SENDWININICHANGE);
                         }
                     }
                     catch (Exception ex)
