@@ -126,7 +126,7 @@ namespace ZalnoFen.AstutePictureManager.DialogWindow
               {
                 // This keeps the last "v" subkey in enumeration order, not a compared maximum.
                 // maxSp is taken from that same subkey.
-                maxValue = arrayKey[i].Substring(0, arrayKey[i].Length);
+                maxValue = arrayKey[i];
                 // A missing SP value counts as 0. The cast to int expects the registry value to be
                 // stored as a DWORD.
                 maxSp = (int)(childKey.GetValue("SP") ?? 0);
@@ -226,24 +226,24 @@ namespace ZalnoFen.AstutePictureManager.DialogWindow
 
         // TCP接続不可能の場合は即時処理をし、時間のかかる処理のみバックグラウンドで実行する。
         // C#の通信系ではメソッドの第二引数にオブジェクトを渡す場合は専用の状態オブジェクトを用意する
-        var webRequest2 = (HttpWebRequest)WebRequest.Create(urlString + "connection_check.txt");
-        webRequest2.Timeout = 5 * 1000;
-        webRequest2.Proxy = WebProxy;
+        var checkRequest = (HttpWebRequest)WebRequest.Create(urlString + "connection_check.txt");
+        checkRequest.Timeout = 5 * 1000;
+        checkRequest.Proxy = WebProxy;
         if (Alpha.Utility.ProxyMode.Manual.Equals(proxyMode))
         {
-          webRequest2.Credentials = Credential;
+          checkRequest.Credentials = Credential;
         }
         // This check runs asynchronously. The method returns true once the form data has been
         // written, without waiting for this response. A failure inside the callback happens on
         // another thread, outside this try block, and is shown there in the same way.
-        webRequest2.BeginGetResponse(ar =>
+        checkRequest.BeginGetResponse(ar =>
         {
           try
           {
-            var request2 = (HttpWebRequest)ar.AsyncState;
-            using (var response2 = (HttpWebResponse)request2.EndGetResponse(ar))
+            var request = (HttpWebRequest)ar.AsyncState;
+            using (var response = (HttpWebResponse)request.EndGetResponse(ar))
             {
-              using (var streamReader = new StreamReader(response2.GetResponseStream(), enc))
+              using (var streamReader = new StreamReader(response.GetResponseStream(), enc))
               {
                 if (streamReader.ReadToEnd().Equals(string.Empty))
                 {
@@ -256,7 +256,7 @@ namespace ZalnoFen.AstutePictureManager.DialogWindow
           {
             ShowPostError(ex);
           }
-        }, webRequest2);
+        }, checkRequest);
         return true;
       }
       catch (Exception ex)

@@ -509,7 +509,7 @@ public sealed class EditNameDialog : Form
     {
         // Strips every minus sign. A lone "-" or an empty string becomes "0", so callers can parse
         // the result without a sign.
-        if (System.Linq.Enumerable.Contains(text, '-'))
+        if (text.Contains('-'))
         { // contains #1 includes: - is included in the value
             if (text.Equals("-"))
             { // null should be specified as 0
@@ -582,7 +582,7 @@ public sealed class EditNameDialog : Form
             {
                 // ピクセル単位では小数点不可、それ以外の単位では小数点を一つだけ許可
                 if (sizeUnitType.Equals(SizeUnitType.Pixel) || e.KeyChar != '.'
-                    || System.Linq.Enumerable.Contains(textBox.Text, '.'))
+                    || textBox.Text.Contains('.'))
                 {
                     e.Handled = true;
                 }

@@ -470,10 +470,8 @@ namespace ZalnoFen.AstutePictureManager.DialogWindow
 					this.UpdateAlgorithmSelectPanel( false, true );
 
 					if( 6 != filterComboBox.SelectedIndex ) {
-						// The cast relies on ImageColorToneOperate values 2 and 4 matching these
-						// filter indexes.
-						ImageColorToneOperate ct = (ImageColorToneOperate)(
-								( 2 == filterComboBox.SelectedIndex ) ? 2 : 4 );
+						ImageColorToneOperate ct =
+								( 2 == filterComboBox.SelectedIndex ) ? ImageColorToneOperate.Postarization : ImageColorToneOperate.Contrast;
 
 						dArray = ( 2 == filterComboBox.SelectedIndex ) ? new int[] { 64, 2, 4 } :
 								new int[] { 90, 0, 60 };
@@ -570,10 +568,10 @@ namespace ZalnoFen.AstutePictureManager.DialogWindow
 				}
 
 				else if( 5 == filterComboBox.SelectedIndex ) {
-					// The cast relies on ImageColorToneOperate values 5 and 15 for the first and
-					// second brightness algorithms.
-					ImageColorToneOperate ct = (ImageColorToneOperate)(
-							( 0 == algorithmComboBox.SelectedIndex ) ? 5 : 15 );
+					// The first brightness algorithm is the difference correction, the second the
+					// gamma correction.
+					ImageColorToneOperate ct =
+							( 0 == algorithmComboBox.SelectedIndex ) ? ImageColorToneOperate.Brightness : ImageColorToneOperate.Gamma;
 
 					int[] dArray =
 							( 0 == algorithmComboBox.SelectedIndex ) ? new int[] { 180, 0, 50 } :
@@ -643,11 +641,11 @@ namespace ZalnoFen.AstutePictureManager.DialogWindow
 
 				else {
 					// Falls through to posterization, contrast or brightness. For brightness, the
-					// algorithm index again selects value 5 or 15.
-					ImageColorToneOperate ct = (ImageColorToneOperate)(
-							( 2 == filterComboBox.SelectedIndex ) ? 2 :
-							( 4 == filterComboBox.SelectedIndex ) ? 4 :
-							( 0 == algorithmComboBox.SelectedIndex ) ? 5 : 15 );
+					// algorithm index again selects Brightness or Gamma.
+					ImageColorToneOperate ct =
+							( 2 == filterComboBox.SelectedIndex ) ? ImageColorToneOperate.Postarization :
+							( 4 == filterComboBox.SelectedIndex ) ? ImageColorToneOperate.Contrast :
+							( 0 == algorithmComboBox.SelectedIndex ) ? ImageColorToneOperate.Brightness : ImageColorToneOperate.Gamma;
 
 					ctrlOp.ReviseImageColorTone( ct, fParamTrackBar.Value, ref bitmap, bitmap.Size );
 				}
@@ -786,10 +784,8 @@ namespace ZalnoFen.AstutePictureManager.DialogWindow
 							thirdParamPanel, paramArray[2],
 							dArray[2][0], dArray[2][1], dArray[2][2], visibleArray[1], enableArray[1] );
 
-					// The cast relies on SpatialFilterOperate values 4 and 5 matching these filter
-					// indexes.
-					sfOperate = (SpatialFilterOperate)(
-							( 4 == filterIndex ) ? 4 : 5 );
+					sfOperate =
+							( 4 == filterIndex ) ? SpatialFilterOperate.Emboss : SpatialFilterOperate.EdgeEmphasis;
 
 					// A value of -1 marks parameters that this filter does not use.
 					paramValue = (4 == filterIndex) ?
@@ -859,10 +855,8 @@ namespace ZalnoFen.AstutePictureManager.DialogWindow
 					this.UpdateParametorPanel( this.secondParamPanel, true, ( 3 == index ) );
 
 					if( 3 == index || 4 == index ) {
-						// The numeric SpatialFilterOperate values 101 and 100 are cast directly
-						// and must stay in step with that enum.
-						SpatialFilterOperate sfOperate = (SpatialFilterOperate)(
-								( 3 == index ) ? 101 : 100 );
+						SpatialFilterOperate sfOperate =
+								( 3 == index ) ? SpatialFilterOperate.BilateralFilter : SpatialFilterOperate.MedianFilter;
 
 						paramValue =
 								( 3 == index ) ?
@@ -882,8 +876,8 @@ namespace ZalnoFen.AstutePictureManager.DialogWindow
 
 				// ---- シャープ化
 				else if( 1 == filterComboBox.SelectedIndex ) {
-					EdgeProcessingType edgeType = (EdgeProcessingType)(
-							( 0 == index ) ? 10 : 11 );
+					EdgeProcessingType edgeType =
+							( 0 == index ) ? EdgeProcessingType.ModifyFocusSharp : EdgeProcessingType.SimpleEdgeSharp;
 
 					// Only the first sharpening algorithm lets the strength be changed.
 					this.InitializeParametorPanel(

@@ -396,9 +396,9 @@ namespace ZalnoFen.AstutePictureManager.DialogWindow
 				else if( docUnitsComboBox.SelectedIndex > 0 )
 				{
 					double unit = docUnitsComboBox.SelectedIndex == 2 ? CMPerInch : (docUnitsComboBox.SelectedIndex == 3 ? MMPerInch : 1);
-					int rate = (docUnitsComboBox.SelectedIndex == 1) ? 3 : 2;
-					docWidthTextBox.Text = string.Format( "{0}", Math.Round( (_docWidth) * unit, rate ) );
-					docHeightTextBox.Text = string.Format( "{0}", Math.Round( (_docHeight) * unit, rate ) );
+					int digits = (docUnitsComboBox.SelectedIndex == 1) ? 3 : 2;
+					docWidthTextBox.Text = string.Format( "{0}", Math.Round( (_docWidth) * unit, digits ) );
+					docHeightTextBox.Text = string.Format( "{0}", Math.Round( (_docHeight) * unit, digits ) );
 
 					// The cast depends on the combo items following the enum order: %, inch, cm,
 					// mm.

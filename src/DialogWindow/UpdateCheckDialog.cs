@@ -65,48 +65,41 @@ namespace ZalnoFen.AstutePictureManager.DialogWindow
             // created them.
             this.thread = new Thread(() =>
             {
-                MethodInvoker method = null;
+                // サーバーから最新のアプリケーション情報を取得
+                var updateInfo = this.SearchUpdate(this.proxyMode, this.WebProxy, this.Credential);
+
+                // サイトのURI
+                var uri = "http://www.vendor.example/softwarelist/astute-picture-manager";
+                // If the window handle is already gone, for example after the dialog was
+                // cancelled, no result is shown.
+                if (this.IsHandleCreated)
                 {
-                    // サーバーから最新のアプリケーション情報を取得
-                    var updateInfo0 = this.SearchUpdate(this.proxyMode, this.WebProxy, this.Credential);
-
-                    // サイトのURI
-                    var uri = "http://www.vendor.example/softwarelist/astute-picture-manager";
-                    // If the window handle is already gone, for example after the dialog was
-                    // cancelled, no result is shown.
-                    if (this.IsHandleCreated)
+                    this.Invoke((MethodInvoker)(() =>
                     {
-                        if (method == null)
+                        this.progressBar.Style = ProgressBarStyle.Blocks;
+                        DialogResult dr;
+                        switch (updateInfo.Status)
                         {
-                            method = () =>
-                            {
-                                this.progressBar.Style = ProgressBarStyle.Blocks;
-                                DialogResult dr;
-                                switch (updateInfo0.Status)
+                            case UpdateStatusType.UnExist:
+                                this.DialogResult = MessageBox.Show(this, string.Format("更新の必要はありません。\r\n使用中のアプリケーションは、最新版の {0} です。", updateInfo.Version), "アプリケーションの更新確認", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                break;
+
+                            case UpdateStatusType.Exist:
+                                dr = MessageBox.Show(this, string.Format("アプリケーションの最新版 {0} が公開されています。\r\n前バージョンからの主な更新の内容は以下のとおりです。\r\n\r\n{1}\r\n詳細な更新内容については、リリースノートをご覧ください。\r\n\r\nアプリケーションの最新版を配布ページからダウンロードしますか？\r\n[はい]を押すと、配布ページをウェブブラウザで開きます。", updateInfo.Version, updateInfo.Description), "アプリケーションの更新確認", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                                if (DialogResult.Yes.Equals(dr))
                                 {
-                                    case UpdateStatusType.UnExist:
-                                        this.DialogResult = MessageBox.Show(this, string.Format("更新の必要はありません。\r\n使用中のアプリケーションは、最新版の {0} です。", updateInfo0.Version), "アプリケーションの更新確認", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                                        break;
-
-                                    case UpdateStatusType.Exist:
-                                        dr = MessageBox.Show(this, string.Format("アプリケーションの最新版 {0} が公開されています。\r\n前バージョンからの主な更新の内容は以下のとおりです。\r\n\r\n{1}\r\n詳細な更新内容については、リリースノートをご覧ください。\r\n\r\nアプリケーションの最新版を配布ページからダウンロードしますか？\r\n[はい]を押すと、配布ページをウェブブラウザで開きます。", updateInfo0.Version, updateInfo0.Description), "アプリケーションの更新確認", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                                        if (DialogResult.Yes.Equals(dr))
-                                        {
-                                            Process.Start(uri);
-                                        }
-                                        // Whether or not the download page is opened, the dialog
-                                        // closes with Cancel.
-                                        this.DialogResult = DialogResult.Cancel;
-                                        break;
-
-                                    default:
-                                        this.DialogResult = MessageBox.Show(this, "更新の検索に失敗しました。\r\nインターネットに接続されているか確認してください。", "アプリケーションの更新確認", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                                        break;
+                                    Process.Start(uri);
                                 }
-                            };
+                                // Whether or not the download page is opened, the dialog
+                                // closes with Cancel.
+                                this.DialogResult = DialogResult.Cancel;
+                                break;
+
+                            default:
+                                this.DialogResult = MessageBox.Show(this, "更新の検索に失敗しました。\r\nインターネットに接続されているか確認してください。", "アプリケーションの更新確認", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                break;
                         }
-                        this.Invoke(method);
-                    }
+                    }));
                 }
             });
             this.thread.Start();
@@ -114,21 +107,20 @@ namespace ZalnoFen.AstutePictureManager.DialogWindow
 
         private Func<ProxyMode, IWebProxy, NetworkCredential, UpdateInfo> SearchUpdate = (ProxyMode mode, IWebProxy proxy, NetworkCredential auth) =>
         {
-            string temp0 = string.Empty, temp1 = string.Empty, temp2 = string.Empty;
-            double temp3 = 0.0;
+            string appName = string.Empty, latestVersion = string.Empty, description = string.Empty;
+            double latestNumber = 0.0;
 
             // アセンブリ情報を取得
             Assembly assembly = Assembly.GetExecutingAssembly();
             var name = ((AssemblyProductAttribute)assembly.GetCustomAttributes(typeof(AssemblyProductAttribute), false)[0]).Product;
             var version = Assembly.GetEntryAssembly().GetName().Version;
             var number = double.Parse(string.Format("{0:0}.{1:00}{2:00}{3:0000}", version.Major, version.Minor, version.Build, version.Revision));
-            var text = string.Format("{0}", version);
 
             // 取得した情報を元に構造体で新規変数を作成
-            UpdateInfo updateInfo0 = new UpdateInfo()
+            UpdateInfo updateInfo = new UpdateInfo()
             {
                 Status = UpdateStatusType.UnExist,
-                Version = text,
+                Version = version.ToString(),
                 Description = string.Empty
             };
             var updateURI = @"http://www.vendor.example/dl/update_info.xml";
@@ -164,10 +156,10 @@ namespace ZalnoFen.AstutePictureManager.DialogWindow
                             // matches this product.
                             if (xml.LocalName.Equals("name"))
                             {
-                                temp0 = xml.ReadString();
-                                temp2 = string.Empty;
+                                appName = xml.ReadString();
+                                description = string.Empty;
                             }
-                            if (name.Equals(temp0))
+                            if (name.Equals(appName))
                             {
                                 if (xml.LocalName.Equals("number"))
                                 {
@@ -178,22 +170,22 @@ namespace ZalnoFen.AstutePictureManager.DialogWindow
                                         xml.MoveToNextAttribute();
                                         if (xml.Name.Equals("version"))
                                         {
-                                            temp1 = xml.Value;
+                                            latestVersion = xml.Value;
                                         }
                                     }
 
                                     // サーバーから取得した値を数値に変換して、最新バージョンか否かを比較
-                                    temp3 = double.Parse(xml.ReadString());
-                                    if (temp3 > number)
+                                    latestNumber = double.Parse(xml.ReadString());
+                                    if (latestNumber > number)
                                     {
                                         // サーバー側が最新バージョンだった場合の処理
-                                        updateInfo0.Status = UpdateStatusType.Exist;
+                                        updateInfo.Status = UpdateStatusType.Exist;
                                     }
                                 }
                                 // Each <item> adds one "・" bullet line to the change summary.
                                 if (xml.LocalName.Equals("item"))
                                 {
-                                    temp2 += "・" + xml.ReadString() + "\r\n";
+                                    description += "・" + xml.ReadString() + "\r\n";
                                 }
                             }
                         }
@@ -204,12 +196,12 @@ namespace ZalnoFen.AstutePictureManager.DialogWindow
                             // was found.
                             if (xml.LocalName.Equals("application"))
                             {
-                                if (name.Equals(temp0))
+                                if (name.Equals(appName))
                                 {
-                                    if (UpdateStatusType.Exist.Equals(updateInfo0.Status))
+                                    if (UpdateStatusType.Exist.Equals(updateInfo.Status))
                                     {
-                                        updateInfo0.Version = temp1;
-                                        updateInfo0.Description = temp2;
+                                        updateInfo.Version = latestVersion;
+                                        updateInfo.Description = description;
                                     }
                                 }
                             }
@@ -221,10 +213,10 @@ namespace ZalnoFen.AstutePictureManager.DialogWindow
             {
                 // Any failure, including a network error or a number that cannot be parsed,
                 // reports Error instead of throwing. The lookup thread stops quietly.
-                updateInfo0.Status = UpdateStatusType.Error;
+                updateInfo.Status = UpdateStatusType.Error;
                 request.Abort();
             }
-            return updateInfo0;
+            return updateInfo;
         };
 
         #endregion

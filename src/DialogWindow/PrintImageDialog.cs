@@ -387,11 +387,10 @@ namespace ZalnoFen.AstutePictureManager.DialogWindow {
                 Y = ( (int) pageF.Height ) * -1
             };
 
-            System.Drawing.RectangleF nowRectangleF = new System.Drawing.RectangleF() {
+            System.Drawing.RectangleF resetRectangleF = new System.Drawing.RectangleF() {
                 Width = this._ctrlOp.ImageProperty.ImageSize.Width ,
                 Height = this._ctrlOp.ImageProperty.ImageSize.Height
             };
-            System.Drawing.RectangleF resetRectangleF = nowRectangleF;
 
             // 自動縁小を実行するか否か
             if(this.autoSizeCheckBox.Checked) {
@@ -426,8 +425,8 @@ namespace ZalnoFen.AstutePictureManager.DialogWindow {
 
             // 中央位置表示
             if(this.centerViewCheckBox.Checked) {
-                resetRectangleF.X = ( ( (int) ( (float) pageF.Width - resetRectangleF.Width ) ) >> 1 ) + this.printImage.DefaultPageSettings.HardMarginX;
-                resetRectangleF.Y = ( ( (int) ( (float) pageF.Height - resetRectangleF.Height ) ) >> 1 ) + this.printImage.DefaultPageSettings.HardMarginY;
+                resetRectangleF.X = ( ( (int) ( pageF.Width - resetRectangleF.Width ) ) >> 1 ) + this.printImage.DefaultPageSettings.HardMarginX;
+                resetRectangleF.Y = ( ( (int) ( pageF.Height - resetRectangleF.Height ) ) >> 1 ) + this.printImage.DefaultPageSettings.HardMarginY;
 
                 // 描画開始始点の調整
                 this.leftPointTextBox.Text = ( (int) resetRectangleF.X ).ToString();
