@@ -105,8 +105,8 @@ namespace ZalnoFen.AstutePictureManager.ImageProcessing
             int scanLines = mtInfo.Rectangle.Y + mtInfo.Rectangle.Height;
             // Both factors are computed once per call, not once per pixel. threshold must lie
             // strictly between 1 and 255 so that neither divisor is zero.
-            double bDelta = 127.0 / (double)(threshold - 1);
-            double wDelta = 127.0 / (double)(255 - threshold);
+            double bDelta = 127.0 / (threshold - 1);
+            double wDelta = 127.0 / (255 - threshold);
 
             // Only the rectangle in mtInfo is processed, so separate calls can each cover their
             // own part of the image. Source is only read and Destination only written.
@@ -122,9 +122,9 @@ namespace ZalnoFen.AstutePictureManager.ImageProcessing
                     // further down. This still works because the field is read each time the
                     // delegate runs, and by then the static initialiser has finished.
                     // HueSaturation relies on the same thing for the colour conversions.
-                    pdInfo.Destination[arrayIndex] = GetEqualizedValue(pdInfo.Source[arrayIndex], (double)threshold, bDelta, wDelta);
-                    pdInfo.Destination[arrayIndex - 1] = GetEqualizedValue(pdInfo.Source[arrayIndex - 1], (double)threshold, bDelta, wDelta);
-                    pdInfo.Destination[arrayIndex - 2] = GetEqualizedValue(pdInfo.Source[arrayIndex - 2], (double)threshold, bDelta, wDelta);
+                    pdInfo.Destination[arrayIndex] = GetEqualizedValue(pdInfo.Source[arrayIndex], threshold, bDelta, wDelta);
+                    pdInfo.Destination[arrayIndex - 1] = GetEqualizedValue(pdInfo.Source[arrayIndex - 1], threshold, bDelta, wDelta);
+                    pdInfo.Destination[arrayIndex - 2] = GetEqualizedValue(pdInfo.Source[arrayIndex - 2], threshold, bDelta, wDelta);
                 }
             }
 
@@ -139,7 +139,7 @@ namespace ZalnoFen.AstutePictureManager.ImageProcessing
             // Values below threshold are stretched onto 0–127 and the rest onto 128–255. With
             // threshold 100, 99 maps to 99 * 127 / 99 = 127, 100 maps to 128, and 255 maps to 155
             // * 127 / 155 + 128 = 255.
-            return (value >= threshold) ? (byte)Math.Round(((double)value - threshold) * wDelta + 128.0) : (byte)Math.Round((double)value * bDelta);
+            return (value >= threshold) ? (byte)Math.Round((value - threshold) * wDelta + 128.0) : (byte)Math.Round(value * bDelta);
         };
 
         /// <summary>
@@ -157,7 +157,7 @@ namespace ZalnoFen.AstutePictureManager.ImageProcessing
                 // value is an angle in degrees, used as the slope around 127. 45 gives tan = 1 and
                 // an identity table. 60 gives about 1.732, so 200 becomes 253.4 → 253, and 255
                 // becomes 348.7, clamped to 255. Clamping keeps the byte cast within range.
-                double d = Math.Tan(value * Math.PI / (180.0)) * (double)(i - 127) + 127.0;
+                double d = Math.Tan(value * Math.PI / (180.0)) * (i - 127) + 127.0;
                 // 丸め込み
                 lookupTable[i] = (byte)((d > 255.0) ? 255.0 : (d < 0.0) ? 0.0 : Math.Round(d, 0));
             }
@@ -238,7 +238,7 @@ namespace ZalnoFen.AstutePictureManager.ImageProcessing
             int rightEndPoint = mtInfo.Rectangle.X + mtInfo.Rectangle.Width;
             int scanLines = mtInfo.Rectangle.Y + mtInfo.Rectangle.Height;
             float[] hls = null;
-            byte[] BGR = null;
+            byte[] RGB = null;
 
             for (int y = mtInfo.Rectangle.Y; y < scanLines; ++y)
             {
@@ -259,17 +259,17 @@ namespace ZalnoFen.AstutePictureManager.ImageProcessing
                     
                     // saturation 彩度
                     hls[2] += values[1] / 100f;
-                    // values[1] is a percentage, so 20 adds 0.2 to the third element, which is
+                    // values[1] is a percentage, so 20 adds 0.2 to the saturation, which is
                     // then kept within 0–1.
                     hls[2] = (hls[2] > 1) ? 1 : (hls[2] < 0) ? 0 : hls[2];
 
-                    BGR = GetRGBFromHLS(hls);
+                    RGB = GetRGBFromHLS(hls);
                     // Element 0 of the returned array is computed from hue + 120, which is the red
                     // component, so it goes to the red byte at arrayIndex. Elements 1 and 2 go to
                     // green and blue.
-                    pdInfo.Destination[arrayIndex] = BGR[0];
-                    pdInfo.Destination[arrayIndex - 1] = BGR[1];
-                    pdInfo.Destination[arrayIndex - 2] = BGR[2];
+                    pdInfo.Destination[arrayIndex] = RGB[0];
+                    pdInfo.Destination[arrayIndex - 1] = RGB[1];
+                    pdInfo.Destination[arrayIndex - 2] = RGB[2];
                 }
             }
 
@@ -283,12 +283,12 @@ namespace ZalnoFen.AstutePictureManager.ImageProcessing
         /// <returns>HSL値({色相(H)；0 <= H <= 360、輝度(L)；0 <= L <= 1、彩度(S)；0 <= S <= 1})</returns>
         internal static Func<Color, float[]> GetHLSFromRGB = delegate(Color color)
         {
-            // Example: R 200, G 100, B 50 gives luminance 125 / 255 ≈ 0.49, third element 150 /
+            // Example: R 200, G 100, B 50 gives luminance 125 / 255 ≈ 0.49, saturation 150 /
             // 250 = 0.6, and hue 60 * (1 - 0.667) = 20.
             int max = Math.Max(Math.Max(color.R, color.G), color.B);
             int min = Math.Min(Math.Min(color.R, color.G), color.B);
             float hue = 0;
-            float implacability = 0;
+            float saturation = 0;
 
             float luminance = (((max) + (min)) / 2f) / 255f;
             // Equal channels mean grey. delta would be zero here, so both values are set to 0
@@ -296,7 +296,7 @@ namespace ZalnoFen.AstutePictureManager.ImageProcessing
             if (max == min)
             {
                 hue = 0;
-                implacability = 0f;
+                saturation = 0f;
             }
             else
             {
@@ -304,9 +304,9 @@ namespace ZalnoFen.AstutePictureManager.ImageProcessing
                 // 510 is 2 * 255. Above mid luminance, the divisor measures max + min from white
                 // instead of from black.
                 if (luminance <= 0.5)
-                    implacability = delta / (max + min);
+                    saturation = delta / (max + min);
                 else
-                    implacability = delta / (510 - max - min);
+                    saturation = delta / (510 - max - min);
 
                 float deltaR = (max - color.R) / delta;
                 float deltaG = (max - color.G) / delta;
@@ -325,7 +325,7 @@ namespace ZalnoFen.AstutePictureManager.ImageProcessing
                     hue += 360f;
             }
 
-            return new float[] { hue, luminance, implacability };
+            return new float[] { hue, luminance, saturation };
         };
 
         /// <summary>
@@ -340,7 +340,7 @@ namespace ZalnoFen.AstutePictureManager.ImageProcessing
 
             float hue = 0;
 
-            float brightness = (float)max / 255f;
+            float brightness = max / 255f;
 
             float delta = max - min;
 
@@ -352,7 +352,7 @@ namespace ZalnoFen.AstutePictureManager.ImageProcessing
                 return new float[] { hue, 0, brightness };
             }
 
-            float implacability = delta / max;
+            float saturation = delta / max;
 
             float deltaR = (max - color.R) / delta;
             float deltaG = (max - color.G) / delta;
@@ -368,7 +368,7 @@ namespace ZalnoFen.AstutePictureManager.ImageProcessing
             if (hue < 0)
                 hue += 360f;
 
-            return new float[] { hue, implacability, brightness };
+            return new float[] { hue, saturation, brightness };
         };
 
         /// <summary>
@@ -381,7 +381,7 @@ namespace ZalnoFen.AstutePictureManager.ImageProcessing
 
             float max = 0f;
             // Here max and min are the brightest and darkest channels as fractions of 1. For L
-            // 0.49 and third element 0.6, they come to 0.784 and 0.196, which give back 200 and
+            // 0.49 and saturation 0.6, they come to 0.784 and 0.196, which give back 200 and
             // 50.
             if (hls[1] <= 0.5f)
                 max = hls[1] * (1f + hls[2]);
@@ -389,12 +389,12 @@ namespace ZalnoFen.AstutePictureManager.ImageProcessing
                 max = hls[1] * (1f - hls[2]) + hls[2];
             float min = 2f * hls[1] - max;
 
-            byte[] BGR = new byte[3];
+            byte[] RGB = new byte[3];
 
             // Zero means grey, so all three bytes are set to L * 255.
             if (hls[2] == 0f)
             {
-                BGR = new byte[] {
+                RGB = new byte[] {
                     (byte)Math.Round(hls[1] * 255f),
                     (byte)Math.Round(hls[1] * 255f),
                     (byte)Math.Round(hls[1] * 255f)
@@ -406,18 +406,18 @@ namespace ZalnoFen.AstutePictureManager.ImageProcessing
                 float temp = hls[0] + 120f;
                 if (temp >= 360f)
                     temp -= 360f;
-                BGR[0] = CalcRGBForHLS(max, min, temp);
+                RGB[0] = CalcRGBForHLS(max, min, temp);
 
-                BGR[1] = CalcRGBForHLS(max, min, hls[0]);
+                RGB[1] = CalcRGBForHLS(max, min, hls[0]);
 
                 temp = hls[0] - 120f;
                 if (temp < 0f)
                     temp += 360f;
 
-                BGR[2] = CalcRGBForHLS(max, min, temp);
+                RGB[2] = CalcRGBForHLS(max, min, temp);
             }
 
-            return BGR;
+            return RGB;
         };
 
         /// <summary>

@@ -161,9 +161,9 @@ namespace ZalnoFen.AstutePictureManager.ImageProcessing
         {
             int i = 0;
             int l = 0;
-            int b = 0;
-            int g = 0;
             int r = 0;
+            int g = 0;
+            int b = 0;
             int val = 0;
             int rows = mtInfo.Rectangle.Y + mtInfo.Rectangle.Height;
             int columns = mtInfo.Rectangle.X + mtInfo.Rectangle.Width;
@@ -177,11 +177,11 @@ namespace ZalnoFen.AstutePictureManager.ImageProcessing
                     i = l + w * 3 + 2;
                     // The weights add up to 1024, so >> 10 divides by 1024 and keeps val within 0
                     // to 255. The byte at i gets weight 306, and the byte at i - 2 gets 117.
-                    b = pdInfo.Source[i] * 306;
+                    r = pdInfo.Source[i] * 306;
                     g = pdInfo.Source[i - 1] * 601;
-                    r = pdInfo.Source[i - 2] * 117;
+                    b = pdInfo.Source[i - 2] * 117;
 
-                    val = (b + g + r) >> 10;
+                    val = (r + g + b) >> 10;
                     pdInfo.Destination[i] = table[val];
                     pdInfo.Destination[i - 1] = table[val];
                     pdInfo.Destination[i - 2] = table[val];
@@ -260,7 +260,7 @@ namespace ZalnoFen.AstutePictureManager.ImageProcessing
             double pow_mean = 0d;
 
             for (int i = 0; i < 256; i++)
-                probability[i] = (double)histogramLum[i] / (double)totalLum;
+                probability[i] = (double)histogramLum[i] / totalLum;
 
             // The running sums run over every level from 0.
             zero_th_moment[0] = probability[0];
@@ -370,9 +370,9 @@ namespace ZalnoFen.AstutePictureManager.ImageProcessing
             int j = 0;
             int rows = mtInfo.Rectangle.Y + mtInfo.Rectangle.Height;
             int columns = mtInfo.Rectangle.X + mtInfo.Rectangle.Width;
-            double blue = 0d;
-            double green = 0d;
             double red = 0d;
+            double green = 0d;
+            double blue = 0d;
             // The doubles keep fractional error and any value outside 0 to 255 while error is
             // being spread. The whole buffer is copied here, once for each thread rectangle.
             double[] souce = new double[pdInfo.Source.Length];
@@ -386,17 +386,17 @@ namespace ZalnoFen.AstutePictureManager.ImageProcessing
                 {
                     i = l + w * 3 + 2;
 
-                    blue = souce[i];
+                    red = souce[i];
                     green = souce[i - 1];
-                    red = souce[i - 2];
+                    blue = souce[i - 2];
 
-                    souce[i] = (blue > 127 ? 255 : 0);
+                    souce[i] = (red > 127 ? 255 : 0);
                     souce[i - 1] = (green > 127 ? 255 : 0);
-                    souce[i - 2] = (red > 127 ? 255 : 0);
+                    souce[i - 2] = (blue > 127 ? 255 : 0);
 
                     // The error is the original value minus the 0 or 255 it was set to. This error
                     // is then carried on to neighbouring pixels that have not been processed yet.
-                    double[] diffusion = { (blue > 127 ? blue - 255 : blue), (green > 127 ? green - 255 : green), (red > 127 ? red - 255 : red) };
+                    double[] diffusion = { (red > 127 ? red - 255 : red), (green > 127 ? green - 255 : green), (blue > 127 ? blue - 255 : blue) };
                     // 7.0 (+1;0) point
                     if (w != pdInfo.BitmapSize.Width - 1)
                     {

@@ -37,7 +37,7 @@ namespace ZalnoFen.AstutePictureManager.ImageProcessing {
             byte[] pixelData;
 
             //현재 픽셀에서 중심 픽셀을 포함해 픽셀아트 크기만큼 계산한다.
-            for (int py = 0, currentY = (int)point[0]; py < mask[1]; py++, currentY++) {
+            for (int py = 0, currentY = point[0]; py < mask[1]; py++, currentY++) {
                 pixelateY = pdInfo.Stride * currentY;
 
                 for (int px = 0, currentX = point[1]; px < mask[0]; px++, currentX++) {
@@ -63,7 +63,7 @@ namespace ZalnoFen.AstutePictureManager.ImageProcessing {
             currentIndex = pixelateSize > totalValidPixels ? (lastPoint[0] + 1) * (lastPoint[1] + 1) : pixelateSize;
 
             // Only the clipped area is written, so no writes reach past the strip.
-            for (int py = 0, currentY = (int)point[0]; py <= lastPoint[1]; py++, currentY++) {
+            for (int py = 0, currentY = point[0]; py <= lastPoint[1]; py++, currentY++) {
                 pixelateY = pdInfo.Stride * currentY;
 
                 for (int px = 0, currentX = point[1]; px <= lastPoint[0]; px++, currentX++) {

@@ -432,9 +432,7 @@ namespace ZalnoFen.AstutePictureManager.ImageProcessing
                   double k3 = k1 * (1 - ty) + k2 * ty;
                   // The value is clamped to 0-255; cells outside the streak stay 0 and add
                   // nothing to the divisor.
-                  double k4 = k3;
-                  k4 = k4 > 255d ? 255d : k4 < 0d ? 0d : k4;
-                  return k4;
+                  return k3 > 255d ? 255d : k3 < 0d ? 0d : k3;
               };
 
         #endregion
