@@ -1385,14 +1385,16 @@ namespace ZalnoFen.AstutePictureManager.Alpha
 				{
 					// Each pattern is queried separately, so a failure for one extension skips
 					// only that one. Overlapping patterns, such as *.jpe also matching *.jpeg on
-					// Windows, find a file already listed, which is not added again.
-					files.AddRange(Array.FindAll(Directory.GetFiles(folderPath, ext[i], SearchOption.TopDirectoryOnly), path => !files.Contains(path)));
+					// Windows, can list the same file twice; the copies are dropped below.
+					files.AddRange(Directory.GetFiles(folderPath, ext[i], SearchOption.TopDirectoryOnly));
 				}
 				catch
 				{
 					continue;
 				}
 			}
+			// A file found by two patterns is listed once.
+			files = new List<string>(new HashSet<string>(files));
 			files.Sort();
 
 			// ソートしたファイルコレクションをフォルダ名の後に追加する
