@@ -189,6 +189,8 @@ namespace ZalnoFen.AstutePictureManager.ImageProcessing
                   int rv = mtInfo.Rectangle.Y + mtInfo.Rectangle.Height;
                   int rh = mtInfo.Rectangle.X + mtInfo.Rectangle.Width;
                   byte[] value;
+                  // Only the Laplacian has a second mask of all zeros.
+                  bool laplacian = Array.TrueForAll(mask[1], m => m == 0d);
 
                   for (int y = mtInfo.Rectangle.Y; y < rv; y++)
                   {
@@ -197,7 +199,7 @@ namespace ZalnoFen.AstutePictureManager.ImageProcessing
                       {
                           pxIndex = yStride + x * 3 + 2;
 
-                          value = GetExtractEdgeValue(mask, param, mtInfo, pdInfo, new int[] { y, x });
+                          value = GetExtractEdgeValue(mask, param, laplacian, mtInfo, pdInfo, new int[] { y, x });
 
                           pdInfo.Destination[pxIndex] = value[0];
                           pdInfo.Destination[pxIndex - 1] = value[1];
@@ -209,8 +211,8 @@ namespace ZalnoFen.AstutePictureManager.ImageProcessing
         /// <summary>
         /// 指定したマスクの配列と階調を用い、輪郭抽出演算を行い、その結果の色データを返します。
         /// </summary>
-        private static Func<double[][], int, au.MutliThreadInfo, au.PixelDataInfo, int[], byte[]> GetExtractEdgeValue
-            = (mask, param, mtInfo, pdInfo, point) =>
+        private static Func<double[][], int, bool, au.MutliThreadInfo, au.PixelDataInfo, int[], byte[]> GetExtractEdgeValue
+            = (mask, param, laplacian, mtInfo, pdInfo, point) =>
               {
                   int pxIndex = 0;
                   int yStride = 0;
@@ -251,8 +253,6 @@ namespace ZalnoFen.AstutePictureManager.ImageProcessing
 
                   byte[] value = new byte[3];
                   double toi = 0d;
-                  // Only the Laplacian has a second mask of all zeros.
-                  bool laplacian = Array.TrueForAll(mask[1], m => m == 0d);
                   for (int i = 0; i < 3; i++)
                   {
                       // The Laplacian's response is used as an absolute value without dividing by
